@@ -1,14 +1,14 @@
-using _taltaTiaSynchroDataCentral;
+using _5NetSynchroDataCentral;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.Transactions;
 using System.Data;
-using _taltaTiaSynchroData;
+using _5NetSynchroData;
 using System.ServiceModel.Channels;
-using _taltaTiaUtil;
-using _taltatiaAPILibrary;
+using _5NetUtil;
+using _5netAPILibrary;
 
 namespace WcfSynchro
 {
@@ -20,7 +20,7 @@ namespace WcfSynchro
         /// null when the list is null or empty, and also when any step throws, so a null result
         /// does not tell the caller which of these happened.
         /// </summary>
-        public List<_taltaTiaSynchroDataCentral.Cliente> Up_NewCustomers_WCF(IList<_taltaTiaSynchroData.Cliente> p_table)
+        public List<_5NetSynchroDataCentral.Cliente> Up_NewCustomers_WCF(IList<_5NetSynchroData.Cliente> p_table)
         {
             log.TraceMethod();
 
@@ -43,7 +43,7 @@ namespace WcfSynchro
                     // "Cliente_NewCustomers" is passed as the mode for the generic insert/update.
                     // Other uploads pass null or "Prepayment", so this argument selects different
                     // handling inside the data manager.
-                    List<_taltaTiaSynchroDataCentral.Cliente> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.Cliente>(l_oList, "Cliente_NewCustomers");
+                    List<_5NetSynchroDataCentral.Cliente> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.Cliente>(l_oList, "Cliente_NewCustomers");
                     return l_ret;
                 }
                 catch (Exception ex)
@@ -67,17 +67,17 @@ namespace WcfSynchro
         /// still to be sent. An exception returns null and drops the partial result, even for
         /// tickets already saved.
         /// </summary>
-        public List<_taltaTiaSynchroData.Ticket> Up_NewTickets_WCF(IList<_taltaTiaSynchroData.Ticket> p_table)
+        public List<_5NetSynchroData.Ticket> Up_NewTickets_WCF(IList<_5NetSynchroData.Ticket> p_table)
         {
             log.TraceMethod();
             log.Info("Received " + p_table.Count.ToString() + " New tickets");
-            List<_taltaTiaSynchroData.Ticket> l_ListReturn = new List<_taltaTiaSynchroData.Ticket>();
+            List<_5NetSynchroData.Ticket> l_ListReturn = new List<_5NetSynchroData.Ticket>();
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
                 IdentificationShop l_identification = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 C_DataManagerCentral.setConnexionString(l_identification.connexionCentrale, log);
-                foreach (_taltaTiaSynchroData.Ticket l_oneRow in p_table)
+                foreach (_5NetSynchroData.Ticket l_oneRow in p_table)
                 {
                     // A false result is logged and the loop moves on. A single failed ticket does
                     // not stop the rest of the batch.
@@ -141,7 +141,7 @@ namespace WcfSynchro
         /// The s_stringConnexionCentrale parameter is ignored in favour of the connection taken
         /// from the message.
         /// </summary>
-        public List<_taltaTiaSynchroDataCentral.Orcamento> Up_Budget_WCF(IList<_taltaTiaSynchroData.Orcamento> p_table, IList<_taltaTiaSynchroData.OrcamentoObservacao> p_table1, IList<_taltaTiaSynchroData.OrcamentoPeca> p_table2, IList<_taltaTiaSynchroData.OrcamentoPecaAdicional> p_table3, IList<_taltaTiaSynchroData.OrcamentoPecaServico> p_table4, IList<_taltaTiaSynchroData.OrcamentoProduto> p_table5, String s_stringConnexionCentrale)
+        public List<_5NetSynchroDataCentral.Orcamento> Up_Budget_WCF(IList<_5NetSynchroData.Orcamento> p_table, IList<_5NetSynchroData.OrcamentoObservacao> p_table1, IList<_5NetSynchroData.OrcamentoPeca> p_table2, IList<_5NetSynchroData.OrcamentoPecaAdicional> p_table3, IList<_5NetSynchroData.OrcamentoPecaServico> p_table4, IList<_5NetSynchroData.OrcamentoProduto> p_table5, String s_stringConnexionCentrale)
         {
             log.TraceMethod();
             // The child lists are only processed when the header list has at least one row. With
@@ -158,22 +158,22 @@ namespace WcfSynchro
                     // insert/update call. If a later call throws, the earlier tables stay written
                     // and the method returns null.
                     List<object> l_oList = clBusinessLayerWS.Up_genericConvertTables(p_table);
-                    List<_taltaTiaSynchroDataCentral.Orcamento> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.Orcamento>(l_oList, null);
+                    List<_5NetSynchroDataCentral.Orcamento> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.Orcamento>(l_oList, null);
 
                     List<object> l_oList1 = clBusinessLayerWS.Up_genericConvertTables(p_table1);
-                    List<_taltaTiaSynchroDataCentral.OrcamentoObservacao> l_ret1 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.OrcamentoObservacao>(l_oList1, null);
+                    List<_5NetSynchroDataCentral.OrcamentoObservacao> l_ret1 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoObservacao>(l_oList1, null);
 
                     List<object> l_oList2 = clBusinessLayerWS.Up_genericConvertTables(p_table2);
-                    List<_taltaTiaSynchroDataCentral.OrcamentoPeca> l_ret2 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.OrcamentoPeca>(l_oList2, null);
+                    List<_5NetSynchroDataCentral.OrcamentoPeca> l_ret2 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoPeca>(l_oList2, null);
 
                     List<object> l_oList3 = clBusinessLayerWS.Up_genericConvertTables(p_table3);
-                    List<_taltaTiaSynchroDataCentral.OrcamentoPecaAdicional> l_ret3 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.OrcamentoPecaAdicional>(l_oList3, null);
+                    List<_5NetSynchroDataCentral.OrcamentoPecaAdicional> l_ret3 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoPecaAdicional>(l_oList3, null);
 
                     List<object> l_oList4 = clBusinessLayerWS.Up_genericConvertTables(p_table4);
-                    List<_taltaTiaSynchroDataCentral.OrcamentoPecaServico> l_ret4 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.OrcamentoPecaServico>(l_oList4, null);
+                    List<_5NetSynchroDataCentral.OrcamentoPecaServico> l_ret4 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoPecaServico>(l_oList4, null);
 
                     List<object> l_oList5 = clBusinessLayerWS.Up_genericConvertTables(p_table5);
-                    List<_taltaTiaSynchroDataCentral.OrcamentoProduto> l_ret5 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.OrcamentoProduto>(l_oList5, null);
+                    List<_5NetSynchroDataCentral.OrcamentoProduto> l_ret5 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoProduto>(l_oList5, null);
 
                     return l_ret;
                 }
@@ -199,7 +199,7 @@ namespace WcfSynchro
         /// tables are written only when the header list is non-empty, and only the header result is
         /// returned. The s_connexionCentrale parameter is not used.
         /// </summary>
-        public List<_taltaTiaSynchroDataCentral.FechamentoMes> Up_FechamentoMesNovo_WCF( IList<_taltaTiaSynchroData.FechamentoMes> p_table,  IList<_taltaTiaSynchroData.FechamentoMes_ClienteAtivos> p_table1,  IList<_taltaTiaSynchroData.FechamentoMes_ClienteNovos> p_table2,  IList<_taltaTiaSynchroData.FechamentoMes_Delivery> p_table3,  IList<_taltaTiaSynchroData.FechamentoMes_DescontoEntrega> p_table4,  IList<_taltaTiaSynchroData.FechamentoMes_EntregaDias> p_table5,  IList<_taltaTiaSynchroData.FechamentoMes_PromocaoPeixeUrbano> p_table6,  IList<_taltaTiaSynchroData.FechamentoMes_RecepcaoPorHora> p_table7,  IList<_taltaTiaSynchroData.FechamentoMes_RecepcaoPorDiaSemana> p_table8,  IList<_taltaTiaSynchroData.FechamentoMes_RecepcaoTipoPagamento> p_table9,  IList<_taltaTiaSynchroData.FechamentoMes_Servico> p_table10,  IList<_taltaTiaSynchroData.FechamentoMes_TipoPeca> p_table11,  IList<_taltaTiaSynchroData.FechamentoMes_TipoTicket> p_table12, String s_connexionCentrale)
+        public List<_5NetSynchroDataCentral.FechamentoMes> Up_FechamentoMesNovo_WCF( IList<_5NetSynchroData.FechamentoMes> p_table,  IList<_5NetSynchroData.FechamentoMes_ClienteAtivos> p_table1,  IList<_5NetSynchroData.FechamentoMes_ClienteNovos> p_table2,  IList<_5NetSynchroData.FechamentoMes_Delivery> p_table3,  IList<_5NetSynchroData.FechamentoMes_DescontoEntrega> p_table4,  IList<_5NetSynchroData.FechamentoMes_EntregaDias> p_table5,  IList<_5NetSynchroData.FechamentoMes_PromocaoPeixeUrbano> p_table6,  IList<_5NetSynchroData.FechamentoMes_RecepcaoPorHora> p_table7,  IList<_5NetSynchroData.FechamentoMes_RecepcaoPorDiaSemana> p_table8,  IList<_5NetSynchroData.FechamentoMes_RecepcaoTipoPagamento> p_table9,  IList<_5NetSynchroData.FechamentoMes_Servico> p_table10,  IList<_5NetSynchroData.FechamentoMes_TipoPeca> p_table11,  IList<_5NetSynchroData.FechamentoMes_TipoTicket> p_table12, String s_connexionCentrale)
         {
             log.TraceMethod();
             if (p_table != null && p_table.Count > 0)
@@ -214,43 +214,43 @@ namespace WcfSynchro
                     // An exception partway through leaves the tables already written in place and
                     // returns null.
                     List<object> l_oList = clBusinessLayerWS.Up_genericConvertTables(p_table);
-                    List<_taltaTiaSynchroDataCentral.FechamentoMes> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.FechamentoMes>(l_oList, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes>(l_oList, null);
 
                     List<object> l_oList1 = clBusinessLayerWS.Up_genericConvertTables(p_table1);
-                    List<_taltaTiaSynchroDataCentral.FechamentoMes_ClienteAtivos> l_ret1 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.FechamentoMes_ClienteAtivos>(l_oList1, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes_ClienteAtivos> l_ret1 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_ClienteAtivos>(l_oList1, null);
 
                     List<object> l_oList2 = clBusinessLayerWS.Up_genericConvertTables(p_table2);
-                    List<_taltaTiaSynchroDataCentral.FechamentoMes_ClienteNovos> l_ret2 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.FechamentoMes_ClienteNovos>(l_oList2, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes_ClienteNovos> l_ret2 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_ClienteNovos>(l_oList2, null);
 
                     List<object> l_oList3 = clBusinessLayerWS.Up_genericConvertTables(p_table3);
-                    List<_taltaTiaSynchroDataCentral.FechamentoMes_Delivery> l_ret3 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.FechamentoMes_Delivery>(l_oList3, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes_Delivery> l_ret3 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_Delivery>(l_oList3, null);
 
                     List<object> l_oList4 = clBusinessLayerWS.Up_genericConvertTables(p_table4);
-                    List<_taltaTiaSynchroDataCentral.FechamentoMes_DescontoEntrega> l_ret4 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.FechamentoMes_DescontoEntrega>(l_oList4, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes_DescontoEntrega> l_ret4 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_DescontoEntrega>(l_oList4, null);
 
                     List<object> l_oList5 = clBusinessLayerWS.Up_genericConvertTables(p_table5);
-                    List<_taltaTiaSynchroDataCentral.FechamentoMes_EntregaDias> l_ret5 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.FechamentoMes_EntregaDias>(l_oList5, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes_EntregaDias> l_ret5 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_EntregaDias>(l_oList5, null);
 
                     List<object> l_oList6 = clBusinessLayerWS.Up_genericConvertTables(p_table6);
-                    List<_taltaTiaSynchroDataCentral.FechamentoMes_PromocaoPeixeUrbano> l_ret6 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.FechamentoMes_PromocaoPeixeUrbano>(l_oList6, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes_PromocaoPeixeUrbano> l_ret6 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_PromocaoPeixeUrbano>(l_oList6, null);
 
                     List<object> l_oList7 = clBusinessLayerWS.Up_genericConvertTables(p_table7);
-                    List<_taltaTiaSynchroDataCentral.FechamentoMes_RecepcaoPorDiaSemana> l_ret7 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.FechamentoMes_RecepcaoPorDiaSemana>(l_oList7, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorDiaSemana> l_ret7 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorDiaSemana>(l_oList7, null);
 
                     List<object> l_oList8 = clBusinessLayerWS.Up_genericConvertTables(p_table8);
-                    List<_taltaTiaSynchroDataCentral.FechamentoMes_RecepcaoPorHora> l_ret8 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.FechamentoMes_RecepcaoPorHora>(l_oList8, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorHora> l_ret8 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorHora>(l_oList8, null);
 
                     List<object> l_oList9 = clBusinessLayerWS.Up_genericConvertTables(p_table9);
-                    List<_taltaTiaSynchroDataCentral.FechamentoMes_RecepcaoTipoPagamento> l_ret9 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.FechamentoMes_RecepcaoTipoPagamento>(l_oList9, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes_RecepcaoTipoPagamento> l_ret9 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_RecepcaoTipoPagamento>(l_oList9, null);
 
                     List<object> l_oList10 = clBusinessLayerWS.Up_genericConvertTables(p_table10);
-                    List<_taltaTiaSynchroDataCentral.FechamentoMes_Servico> l_ret10 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.FechamentoMes_Servico>(l_oList10, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes_Servico> l_ret10 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_Servico>(l_oList10, null);
 
                     List<object> l_oList11 = clBusinessLayerWS.Up_genericConvertTables(p_table11);
-                    List<_taltaTiaSynchroDataCentral.FechamentoMes_TipoPeca> l_ret11 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.FechamentoMes_TipoPeca>(l_oList11, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes_TipoPeca> l_ret11 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_TipoPeca>(l_oList11, null);
 
                     List<object> l_oList12 = clBusinessLayerWS.Up_genericConvertTables(p_table12);
-                    List<_taltaTiaSynchroDataCentral.FechamentoMes_TipoTicket> l_ret12 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.FechamentoMes_TipoTicket>(l_oList12, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes_TipoTicket> l_ret12 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_TipoTicket>(l_oList12, null);
 
                     return l_ret;
                 }
@@ -272,7 +272,7 @@ namespace WcfSynchro
         /// Uploads daily closings. Here the null/empty check sits inside the try. Returns null both
         /// for empty input and for exceptions, and only the exception path writes a trace.
         /// </summary>
-        public List<_taltaTiaSynchroDataCentral.ZDia> Up_Zdia_WCF(IList<_taltaTiaSynchroData.ZDia> p_L_ZdiaToInsert)
+        public List<_5NetSynchroDataCentral.ZDia> Up_Zdia_WCF(IList<_5NetSynchroData.ZDia> p_L_ZdiaToInsert)
         {
           
             log.TraceMethod();
@@ -285,7 +285,7 @@ namespace WcfSynchro
                     C_DataManagerCentral.setConnexionString(l_identification.connexionCentrale, log);
                     log.Info("Received '" + p_L_ZdiaToInsert.Count.ToString() + "' ZDia.");
                     List<object> l_oList = clBusinessLayerWS.Up_genericConvertTables(p_L_ZdiaToInsert);
-                    List<_taltaTiaSynchroDataCentral.ZDia> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.ZDia>(l_oList, null);
+                    List<_5NetSynchroDataCentral.ZDia> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.ZDia>(l_oList, null);
                     return l_ret;
                 }
                 else
@@ -306,7 +306,7 @@ namespace WcfSynchro
         /// <summary>
         /// Plain insert/update of loyalty cards, using a null mode.
         /// </summary>
-        public List<_taltaTiaSynchroDataCentral.CartaoCliente> Up_CartaoCliente_WCF(IList<_taltaTiaSynchroData.CartaoCliente> p_table)
+        public List<_5NetSynchroDataCentral.CartaoCliente> Up_CartaoCliente_WCF(IList<_5NetSynchroData.CartaoCliente> p_table)
         {
             try
             {
@@ -318,7 +318,7 @@ namespace WcfSynchro
                     C_DataManagerCentral.setConnexionString(l_identification.connexionCentrale, log);
                     log.Info("Received : " + p_table.Count.ToString() + " CartaoCliente.");
                     List<object> l_oList = clBusinessLayerWS.Up_genericConvertTables(p_table);
-                    List<_taltaTiaSynchroDataCentral.CartaoCliente> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.CartaoCliente>(l_oList, null);
+                    List<_5NetSynchroDataCentral.CartaoCliente> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.CartaoCliente>(l_oList, null);
                     return l_ret;
                 }
                 else
@@ -340,7 +340,7 @@ namespace WcfSynchro
         /// handles the rows as balance updates. Keep the two methods distinct when changing either
         /// one.
         /// </summary>
-        public List<_taltaTiaSynchroDataCentral.CartaoCliente> Up_UpdateCustomersNewCardBalance_WCF(IList<_taltaTiaSynchroData.CartaoCliente> p_table)
+        public List<_5NetSynchroDataCentral.CartaoCliente> Up_UpdateCustomersNewCardBalance_WCF(IList<_5NetSynchroData.CartaoCliente> p_table)
         {
             try
             {
@@ -352,7 +352,7 @@ namespace WcfSynchro
                     C_DataManagerCentral.setConnexionString(l_identification.connexionCentrale, log);
                     log.Info("Received : '" + p_table.Count.ToString() + "' CartaoCliente to update solde.");
                     List<object> l_oList = clBusinessLayerWS.Up_genericConvertTables(p_table);
-                    List<_taltaTiaSynchroDataCentral.CartaoCliente> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.CartaoCliente>(l_oList, "Prepayment");
+                    List<_5NetSynchroDataCentral.CartaoCliente> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.CartaoCliente>(l_oList, "Prepayment");
                     return l_ret;
                 }
                 else
@@ -374,7 +374,7 @@ namespace WcfSynchro
         /// insert gives back no rows or throws. Callers can therefore tell "nothing to send" apart
         /// from "insert failed".
         /// </summary>
-        public List<_taltaTiaSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao> Up_TabelaPrecoServicoPacoteItemCartao_WCF(IList<_taltaTiaSynchroData.TabelaPrecoServicoPacoteItemCartao> p_table)
+        public List<_5NetSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao> Up_TabelaPrecoServicoPacoteItemCartao_WCF(IList<_5NetSynchroData.TabelaPrecoServicoPacoteItemCartao> p_table)
         {
             try
             {
@@ -387,7 +387,7 @@ namespace WcfSynchro
                     C_DataManagerCentral.setConnexionString(l_identification.connexionCentrale, log);
                     log.Info("Received '" + p_table.Count.ToString() + "' TabelaPrecoServicoPacoteItemCartao");
                     List<object> l_oList = clBusinessLayerWS.Up_genericConvertTables(p_table);
-                    List<_taltaTiaSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao>(l_oList, null);
+                    List<_5NetSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao>(l_oList, null);
 
                     // A null or empty result from the generic insert is treated as a failure. The
                     // reasons are logged by the insert routine itself.
@@ -404,7 +404,7 @@ namespace WcfSynchro
                 }else
                 {
                     log.Error("table in parameters is null or empty");
-                    return new List<_taltaTiaSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao>();
+                    return new List<_5NetSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao>();
                 }
             }
             catch(Exception ex)
@@ -417,7 +417,7 @@ namespace WcfSynchro
         /// Unlike most uploads, this method does not check the input first. A null list throws on
         /// Count and ends in the catch, which returns null. An empty result also returns null.
         /// </summary>
-        public List<_taltaTiaSynchroDataCentral.CartaoClienteExtrato> Up_CartaoClienteExtrato_WCF(IList<_taltaTiaSynchroData.CartaoClienteExtrato> p_table)
+        public List<_5NetSynchroDataCentral.CartaoClienteExtrato> Up_CartaoClienteExtrato_WCF(IList<_5NetSynchroData.CartaoClienteExtrato> p_table)
         {
             log.TraceMethod();
             try
@@ -428,7 +428,7 @@ namespace WcfSynchro
 
                 log.Info("Received '" + p_table.Count.ToString() + "' CartaoClienteExtrato");
                 List<object> l_oList = clBusinessLayerWS.Up_genericConvertTables(p_table);
-                List<_taltaTiaSynchroDataCentral.CartaoClienteExtrato> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.CartaoClienteExtrato>(l_oList, null);
+                List<_5NetSynchroDataCentral.CartaoClienteExtrato> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.CartaoClienteExtrato>(l_oList, null);
 
                 log.Info("Succesfully updated '" + l_ret.Count.ToString() + "' CartaoClienteExtrato");
                 if (l_ret != null && l_ret.Count > 0)
@@ -454,7 +454,7 @@ namespace WcfSynchro
         /// the new ones were inserted or when there was nothing new. Returns false when the insert
         /// returned no rows or anything threw.
         /// </summary>
-        public bool Up_CardVerifyNotExist_WCF(IList<_taltaTiaSynchroData.CardVerify> p_table)
+        public bool Up_CardVerifyNotExist_WCF(IList<_5NetSynchroData.CardVerify> p_table)
         {
             log.TraceMethod();
             bool l_Up_CardVerifyNotExist_WCF;
@@ -469,13 +469,13 @@ namespace WcfSynchro
                 // before the insert, which runs through the data manager.
                 using (DataCentralDataContext db = new DataCentralDataContext(C_DataManagerCentral.getConnexionString()))
                 {
-                    foreach (_taltaTiaSynchroData.CardVerify oneRow in p_table)
+                    foreach (_5NetSynchroData.CardVerify oneRow in p_table)
                     {
-                        _taltaTiaSynchroDataCentral.CardVerify l_cardVerifyLocal = new _taltaTiaSynchroDataCentral.CardVerify();
+                        _5NetSynchroDataCentral.CardVerify l_cardVerifyLocal = new _5NetSynchroDataCentral.CardVerify();
                         // One query is run per incoming row, matched on barcode only. The
                         // existence check looks at the central table alone, not at rows collected
                         // earlier in this same batch.
-                        _taltaTiaSynchroDataCentral.CardVerify l_cardVerifyCenltrale = db.CardVerify.Where(cv => cv.cvy_CodigoBarras == oneRow.cvy_CodigoBarras).FirstOrDefault();
+                        _5NetSynchroDataCentral.CardVerify l_cardVerifyCenltrale = db.CardVerify.Where(cv => cv.cvy_CodigoBarras == oneRow.cvy_CodigoBarras).FirstOrDefault();
                         if (l_cardVerifyCenltrale == null || l_cardVerifyCenltrale.cvy_CodigoBarras == null)
                         {
                             // Only the barcode is copied to the new central row. Any other fields
@@ -488,7 +488,7 @@ namespace WcfSynchro
 
                 if (l_L_Cardverify_toInsert.Count() > 0)
                 {
-                    List<_taltaTiaSynchroDataCentral.CardVerify> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.CardVerify>(l_L_Cardverify_toInsert, null);
+                    List<_5NetSynchroDataCentral.CardVerify> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.CardVerify>(l_L_Cardverify_toInsert, null);
                     if (l_ret != null && l_ret.Count > 0)
                     {
                         l_Up_CardVerifyNotExist_WCF = true;
@@ -518,7 +518,7 @@ namespace WcfSynchro
         /// Converts the shop orders and covers, then hands both to UpdateOrders together with the
         /// conveyor type and external code. The return value is whatever UpdateOrders returns.
         /// </summary>
-        public List<_taltaTiaSynchroDataCentral.Orders> up_ManageCustomers_WCF(IList<_taltaTiaSynchroData.Orders> p_LocalListOrders, String p_typeConveyor, String p_codigoExterno, IList<_taltaTiaSynchroData.Covers> p_LocalCovers)
+        public List<_5NetSynchroDataCentral.Orders> up_ManageCustomers_WCF(IList<_5NetSynchroData.Orders> p_LocalListOrders, String p_typeConveyor, String p_codigoExterno, IList<_5NetSynchroData.Covers> p_LocalCovers)
         {
             log.TraceMethod();
             try
@@ -526,10 +526,10 @@ namespace WcfSynchro
                 C_DataManagerCentral = new clDataManagerCentral();
                 IdentificationShop l_identification = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 C_DataManagerCentral.setConnexionString(l_identification.connexionCentrale, log);
-                List<_taltaTiaSynchroDataCentral.Orders> l_ret = new List<_taltaTiaSynchroDataCentral.Orders>();
+                List<_5NetSynchroDataCentral.Orders> l_ret = new List<_5NetSynchroDataCentral.Orders>();
                   
                 List<object> l_ShopOrdersToInsert = clBusinessLayerWS.Up_genericConvertTables(p_LocalListOrders);
-                List<_taltaTiaSynchroDataCentral.Covers> l_ShopCovers = clBusinessLayerWS.Up_ConvertCovers(p_LocalCovers);
+                List<_5NetSynchroDataCentral.Covers> l_ShopCovers = clBusinessLayerWS.Up_ConvertCovers(p_LocalCovers);
                 // If conversion yields nothing, which includes an empty input list, no update is
                 // attempted and null is returned.
                 if (l_ShopOrdersToInsert != null && l_ShopOrdersToInsert.Count > 0)
@@ -559,7 +559,7 @@ namespace WcfSynchro
         /// Downloads central CardVerify rows, filtered by p_Code through selectTableGeneric. The
         /// rows are converted back to the shop-side type.
         /// </summary>
-        public IList<_taltaTiaSynchroData.CardVerify> Down_CardVerify_WCF(int p_Code)
+        public IList<_5NetSynchroData.CardVerify> Down_CardVerify_WCF(int p_Code)
         {
             log.TraceMethod();
             try
@@ -570,12 +570,12 @@ namespace WcfSynchro
                 C_DataManagerCentral.setConnexionString(l_identification.connexionCentrale, log);
 
                 List<object> l_L_CardverifyLocal = new List<object>();
-                List<_taltaTiaSynchroData.CardVerify> l_L_CardverifyToLocal = new List<_taltaTiaSynchroData.CardVerify>();
-                List<_taltaTiaSynchroDataCentral.CardVerify> cardverifyQuery = C_DataManagerCentral.selectTableGeneric<_taltaTiaSynchroDataCentral.CardVerify>(typeof(_taltaTiaSynchroDataCentral.CardVerify), p_Code, null);
+                List<_5NetSynchroData.CardVerify> l_L_CardverifyToLocal = new List<_5NetSynchroData.CardVerify>();
+                List<_5NetSynchroDataCentral.CardVerify> cardverifyQuery = C_DataManagerCentral.selectTableGeneric<_5NetSynchroDataCentral.CardVerify>(typeof(_5NetSynchroDataCentral.CardVerify), p_Code, null);
                 l_L_CardverifyLocal = clBusinessLayerWS.Up_genericConvertTables(cardverifyQuery);
                 // The foreach casts each converted object to the shop CardVerify type. An element
                 // of another type throws InvalidCastException, and the catch then returns null.
-                foreach (_taltaTiaSynchroData.CardVerify l_CardverifyLocal in l_L_CardverifyLocal)
+                foreach (_5NetSynchroData.CardVerify l_CardverifyLocal in l_L_CardverifyLocal)
                 {
                     l_L_CardverifyToLocal.Add(l_CardverifyLocal);
                 }
@@ -594,7 +594,7 @@ namespace WcfSynchro
         /// Only null is rejected here. An empty list still opens a connection and calls the generic
         /// insert.
         /// </summary>
-        public List<_taltaTiaSynchroDataCentral.AuditoriaContagemFechamentoCaixaDetalhe> up_LastAuditorioContagem(List< _taltaTiaSynchroData.AuditoriaContagemFechamentoCaixaDetalhe> p_localContagem)
+        public List<_5NetSynchroDataCentral.AuditoriaContagemFechamentoCaixaDetalhe> up_LastAuditorioContagem(List< _5NetSynchroData.AuditoriaContagemFechamentoCaixaDetalhe> p_localContagem)
         {
             log.TraceMethod();
             try
@@ -607,7 +607,7 @@ namespace WcfSynchro
                     C_DataManagerCentral.setConnexionString(l_identification.connexionCentrale, log);
                     log.Info("Received '" + p_localContagem.Count.ToString() + "' Auditoria.");
                     List<object> l_oList = clBusinessLayerWS.Up_genericConvertTables(p_localContagem);
-                    List<_taltaTiaSynchroDataCentral.AuditoriaContagemFechamentoCaixaDetalhe> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.AuditoriaContagemFechamentoCaixaDetalhe>(l_oList, null);
+                    List<_5NetSynchroDataCentral.AuditoriaContagemFechamentoCaixaDetalhe> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.AuditoriaContagemFechamentoCaixaDetalhe>(l_oList, null);
 
 
                     return l_ret;
@@ -653,7 +653,7 @@ namespace WcfSynchro
         /// The incoming list is not read or stored. The method always returns true, since nothing
         /// inside the try can throw.
         /// </summary>
-        public bool Up_CartaoExtratoNaoSincronizado_WCF(IList<_taltaTiaSynchroData.CartaoClienteExtratoNaoSincronizado> p_List)
+        public bool Up_CartaoExtratoNaoSincronizado_WCF(IList<_5NetSynchroData.CartaoClienteExtratoNaoSincronizado> p_List)
         {
             try
             {
@@ -671,7 +671,7 @@ namespace WcfSynchro
         /// Uploads deliveries with a null mode. Returns null for empty input or on an exception,
         /// with only the exception path traced.
         /// </summary>
-        public List<_taltaTiaSynchroDataCentral.Delivery> Up_Delivery_WCF(IList<_taltaTiaSynchroData.Delivery> p_L_DeliveryToInsert)
+        public List<_5NetSynchroDataCentral.Delivery> Up_Delivery_WCF(IList<_5NetSynchroData.Delivery> p_L_DeliveryToInsert)
         {
 
             log.TraceMethod();
@@ -684,7 +684,7 @@ namespace WcfSynchro
                     C_DataManagerCentral.setConnexionString(l_identification.connexionCentrale, log);
                     log.Info("Received '" + p_L_DeliveryToInsert.Count.ToString() + "' delivery.");
                     List<object> l_oList = clBusinessLayerWS.Up_genericConvertTables(p_L_DeliveryToInsert);
-                    List<_taltaTiaSynchroDataCentral.Delivery> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.Delivery>(l_oList, null);
+                    List<_5NetSynchroDataCentral.Delivery> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.Delivery>(l_oList, null);
                     return l_ret;
                 }
                 else

@@ -1,8 +1,8 @@
-using _taltaTiaSynchroData;
-using _taltaTiaSynchroDataCentral;
-using _taltaTiaSynchroDataCentral.Models;
-using _taltatiaAPILibrary;
-using _taltaTiaUtil;
+using _5NetSynchroData;
+using _5NetSynchroDataCentral;
+using _5NetSynchroDataCentral.Models;
+using _5netAPILibrary;
+using _5NetUtil;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,7 +18,7 @@ namespace WcfSynchro
         /// <param name="p_table"></param>
         /// <returns></returns>
 
-        public List<TicketPecaServico> Up_UpdateTicketServicesCanceled_WCF(IList<TicketUpdated> p_table)
+        public List<_5NetSynchroDataCentral.TicketPecaServico> Up_UpdateTicketServicesCanceled_WCF(IList<_5NetSynchroData.TicketUpdated> p_table)
         {
             log.TraceMethod();
             try
@@ -137,7 +137,7 @@ namespace WcfSynchro
                 IdentificationShop ConnInfos = OperationContext.Current.IncomingMessageProperties["IdentificationShop"] as IdentificationShop;
                 C_DataManagerCentral.setConnexionString(ConnInfos.connexionCentrale, log);
 
-                List<_taltaTiaSynchroDataCentral.Customizacao> returnTable = C_DataManagerCentral.getCustomizacao(log, p_codeShop)
+                List<_5NetSynchroDataCentral.Customizacao> returnTable = C_DataManagerCentral.getCustomizacao(log, p_codeShop)
                     .Where(c => c.cst_Campo != "DataValidade"
                             && c.cst_Campo != "TipoVersao"
                             && c.cst_Campo != "VersaoAtendimento"
@@ -171,7 +171,7 @@ namespace WcfSynchro
                 Loja shop = C_DataManagerCentral.getInfoShop(p_codeShop, log);
                 if (shop.loj_ProvinceID.HasValue)
                 {
-                    using (_taltaTiaSynchroDataCentral.DataShopsCentralDataContext db = new _taltaTiaSynchroDataCentral.DataShopsCentralDataContext())
+                    using (_5NetSynchroDataCentral.DataShopsCentralDataContext db = new _5NetSynchroDataCentral.DataShopsCentralDataContext())
                     {
                         var country = db.Unidade.First(s => s.uni_Codigo == p_codeShop);
                         int icountry = country.uni_CodigoFranquia;

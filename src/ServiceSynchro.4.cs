@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
-using _taltaTiaSynchroDataCentral;
+using _5NetSynchroDataCentral;
 using WcfDataLayer;
 using System.Collections.Generic;
-using _taltaTiaUtil;
+using _5NetUtil;
 
 namespace WcfSynchro
 {
@@ -28,7 +28,7 @@ namespace WcfSynchro
                 // the parameters. The cast needs an IdentificationShop object stored under exactly
                 // this key. If the entry is absent, null or of another type, the exception is
                 // raised inside the try, so the caller gets null.
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 // The central connection string comes from the caller's identification. This must
                 // run before any data call, because the manager built just above has no connection
                 // of its own.
@@ -58,7 +58,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getObsSize(p_codeShop, codeLocal,log);
             }
@@ -83,7 +83,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getCustomersKnowledge(p_codeShop, codeLocal, log);
             }
@@ -107,7 +107,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getJGroupDefect(p_codeShop, codeLocal,log);
             }
@@ -132,7 +132,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getProducts(p_codeShop, codeLocal, p_CodeCountry, log);
             }
@@ -153,7 +153,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getGroupProdcuct(p_codeShop, codeLocal, log);
             }
@@ -174,7 +174,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getSubGroupProduct(p_codeShop, codeLocal, log);
             }
@@ -195,7 +195,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getProdcuctBrand(p_codeShop, codeLocal, log);
             }
@@ -220,7 +220,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getCustomersProf(p_codeShop, codeLocal,log);
             }
@@ -245,7 +245,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getCustomersIncome(p_codeShop, codeLocal, log);
             }
@@ -270,7 +270,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getCustomersTitle(p_codeShop, codeLocal,log);
             }
@@ -294,7 +294,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getCountry(p_codeShop, codeLocal,log);
             }
@@ -319,7 +319,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 // The call takes the shop code only, unlike the sibling lookups that also pass the
                 // local code.
@@ -345,7 +345,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getMoney(p_codeShop, codeLocal,log);
             }
@@ -369,7 +369,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 // The list is held in a local before returning. The behaviour matches a direct
                 // return, including null on any exception.
@@ -397,7 +397,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getDiscountToDesactivate(p_codeShop, codeLocal,log);
             }
@@ -421,7 +421,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getDateDelivery(p_codeShop, codeLocal,log);
             }
@@ -445,7 +445,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPaymentMode(p_codeShop, codeLocal,log);
             }
@@ -470,7 +470,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPaymentModeUpdated(p_codeShop, codeLocal,log);
             }
@@ -494,7 +494,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getCategory(p_codeShop, codeLocal, log);
             }
@@ -518,7 +518,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getContacts(p_codeShop, codeLocal,log);
             }
@@ -543,7 +543,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getCustomersScol(p_codeShop, codeLocal, log);
             }
@@ -566,7 +566,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getIndicators(p_codeShop, codeLocal,log);
             }
@@ -590,7 +590,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getOpertorsFunction(p_codeShop, codeLocal,log);
             }
@@ -615,7 +615,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getOpertorsExitMotivation(p_codeShop, codeLocal, log);
             }
@@ -640,7 +640,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getTabelaPrecoProduto(p_codeShop, log);
             }
@@ -664,7 +664,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPriceListKilo(p_codeShop,log);
             }
@@ -688,7 +688,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPriceListKit(p_codeShop, log);
             }
@@ -713,7 +713,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromos(p_codeShop, codeLocal,log);
             }
@@ -738,7 +738,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 List<Promocao> listePromo = this.C_DataManagerCentral.getPromosForOneShop(p_codeShop, log);
                 // Count is read inside the try. If the list came back null, this line throws, the
@@ -768,7 +768,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPicturePromo(p_codeShop, log);
             }
@@ -793,7 +793,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromosDescontoAcumuladoRegraFaturamento(p_codeShop, codeLocal,log);
             }
@@ -818,7 +818,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromosFormaPagamento(p_codeShop, codeLocal,log);
             }
@@ -843,7 +843,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromosPecaFamiliaRegra(p_codeShop, codeLocal,log);
             }
@@ -868,7 +868,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromosPecaServicoBeneficio(p_codeShop, codeLocal,log);
             }
@@ -893,7 +893,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromosPecaServicoRegra(p_codeShop, codeLocal,log);
             }
@@ -917,7 +917,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromosRanking(p_codeShop, codeLocal,log);
             }
@@ -942,7 +942,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromosServicoGrupoRegra(p_codeShop, codeLocal,log);
             }
@@ -966,7 +966,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getAgreement(p_codeShop, codeLocal,log);
             }
@@ -990,7 +990,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getGeneralQuestions(p_codeShop, codeLocal,log);
             }
@@ -1014,7 +1014,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getProductReturns(p_codeShop, codeLocal, log);
             }
@@ -1039,7 +1039,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 // The connection string set here comes from the message identity, not from the
                 // method argument.
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
@@ -1064,7 +1064,7 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop is1 = (_taltatiaAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
                 return this.C_DataManagerCentral.getSubcriptionsUpdated(p_codeShop, log);
             }

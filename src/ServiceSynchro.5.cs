@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using _taltatiaAPILibrary;
-using _taltaTiaSynchroData;
-using _taltaTiaSynchroDataCentral;
+using _5netAPILibrary;
+using _5NetSynchroData;
+using _5NetSynchroDataCentral;
 
 namespace WcfSynchro
 {
@@ -58,7 +58,7 @@ namespace WcfSynchro
             }
         }
 
-        public List<_taltaTiaSynchroDataCentral.Mensagem> Down_GetMessages(int p_codeShop)
+        public List<_5NetSynchroDataCentral.Mensagem> Down_GetMessages(int p_codeShop)
         {
             log.TraceMethod();
             try
@@ -108,7 +108,7 @@ namespace WcfSynchro
             }
         }
 
-        public List<_taltaTiaSynchroDataCentral.IndicadorMeta> Down_getIndicadorMeta(int p_codeShop, int codelocal)
+        public List<_5NetSynchroDataCentral.IndicadorMeta> Down_getIndicadorMeta(int p_codeShop, int codelocal)
         {
             log.TraceMethod();
             try
@@ -248,7 +248,7 @@ namespace WcfSynchro
             }
         }
 
-        public List<B2BFuncionario> Down_getB2BFuncionario(int p_CodeShop, int codelocal, int country)
+        public List<_5NetSynchroDataCentral.B2BFuncionario> Down_getB2BFuncionario(int p_CodeShop, int codelocal, int country)
         {
             log.TraceMethod();
             try
@@ -271,7 +271,7 @@ namespace WcfSynchro
             }
         }
 
-        public List<_taltaTiaSynchroDataCentral.TicketPressing> Down_getTicketPressing(int p_CodeShop)
+        public List<_5NetSynchroDataCentral.TicketPressing> Down_getTicketPressing(int p_CodeShop)
         {
             log.TraceMethod();
             try
@@ -341,7 +341,7 @@ namespace WcfSynchro
             }
         }
 
-        public int Up_InsertTicketPressing(_taltaTiaSynchroData.TicketPressing tcp)
+        public int Up_InsertTicketPressing(_5NetSynchroData.TicketPressing tcp)
         {
             log.TraceMethod();
             try
@@ -352,7 +352,7 @@ namespace WcfSynchro
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
 
-                _taltaTiaSynchroDataCentral.TicketPressing tck = new _taltaTiaSynchroDataCentral.TicketPressing();
+                _5NetSynchroDataCentral.TicketPressing tck = new _5NetSynchroDataCentral.TicketPressing();
 
                 tck.tpg_CodigoBarrasTicketPessing = tcp.tpg_CodigoBarrasTicketPessing;
                 tck.tpg_CodigoLoja = tcp.tpg_CodigoLoja;
@@ -469,7 +469,7 @@ namespace WcfSynchro
             }
         }
 
-        public List<_taltaTiaSynchroDataCentral.TabelaPrecoServicoOrdenacaoPeca> Down_getOrdenacaoPeca(int p_CodeShop, int codelocal, int country)
+        public List<_5NetSynchroDataCentral.TabelaPrecoServicoOrdenacaoPeca> Down_getOrdenacaoPeca(int p_CodeShop, int codelocal, int country)
         {
             log.TraceMethod();
             try
@@ -492,7 +492,7 @@ namespace WcfSynchro
             }
         }
 
-        public List<Cliente> Down_GetClienteByDataUltimaAlteracaoCentral(DateTime DataUltimaAlteracaoCentral)
+        public List<_5NetSynchroDataCentral.Cliente> Down_GetClienteByDataUltimaAlteracaoCentral(DateTime DataUltimaAlteracaoCentral)
         {
             log.TraceMethod();
             try
@@ -515,7 +515,7 @@ namespace WcfSynchro
             }
         }
 
-        public List<Cliente> Down_GetClienteByDataUltimaAlteracaoCentralByCodeShop(int p_CodeShop, DateTime DataUltimaAlteracaoCentral)
+        public List<_5NetSynchroDataCentral.Cliente> Down_GetClienteByDataUltimaAlteracaoCentralByCodeShop(int p_CodeShop, DateTime DataUltimaAlteracaoCentral)
         {
             log.TraceMethod();
             try
@@ -562,7 +562,7 @@ namespace WcfSynchro
             }
         }
 
-        public List<_taltaTiaSynchroDataCentral.Orders> Down_getOrders(int p_CodeShop)
+        public List<_5NetSynchroDataCentral.Orders> Down_getOrders(int p_CodeShop)
         {
             log.TraceMethod();
             try
@@ -848,7 +848,7 @@ namespace WcfSynchro
             }
         }
 
-        public List<_taltaTiaSynchroDataCentral.CartaoCliente> GetUpdatedCarte(DateTime p_datelastSynchro)
+        public List<_5NetSynchroDataCentral.CartaoCliente> GetUpdatedCarte(DateTime p_datelastSynchro)
         {
             log.TraceMethod();
             try
@@ -857,7 +857,7 @@ namespace WcfSynchro
                 IdentificationShop objects =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
-                return new List<_taltaTiaSynchroDataCentral.CartaoCliente>();
+                return new List<_5NetSynchroDataCentral.CartaoCliente>();
             }
             catch (Exception e)
             {
@@ -866,7 +866,7 @@ namespace WcfSynchro
             }
         }
 
-        public List<_taltaTiaSynchroDataCentral.CartaoCliente> GetUpdatedCarteByShop(int p_CodeShop, DateTime p_datelastSynchro)
+        public List<_5NetSynchroDataCentral.CartaoCliente> GetUpdatedCarteByShop(int p_CodeShop, DateTime p_datelastSynchro)
         {
             log.TraceMethod();
             try
@@ -902,7 +902,7 @@ namespace WcfSynchro
             }
         }
 
-        public bool Up_DCI_AR_DiarioDeIva_WCF(List<_taltaTiaSynchroData.DCI_AR_DiarioDeIva> l_DCI_AR_DiarioDeIva)
+        public bool Up_DCI_AR_DiarioDeIva_WCF(List<_5NetSynchroData.DCI_AR_DiarioDeIva> l_DCI_AR_DiarioDeIva)
         {
             log.TraceMethod();
             try

@@ -1,9 +1,9 @@
-using _taltaTiaSynchroData;
+using _5NetSynchroData;
 using System.Collections.Generic;
 using System.Linq;
 using System;
 using System.ServiceModel;
-using _taltaTiaSynchroDataCentral;
+using _5NetSynchroDataCentral;
 
 namespace WcfSynchro
 {
@@ -13,11 +13,11 @@ namespace WcfSynchro
 
 #region TicketPrintedXML
 
-        public List<_taltaTiaSynchroDataCentral.TicketPrintedXML> Up_TicketPrintedXML_WCF(List<_taltaTiaSynchroData.TicketPrintedXML> p_Up)
+        public List<_5NetSynchroDataCentral.TicketPrintedXML> Up_TicketPrintedXML_WCF(List<_5NetSynchroData.TicketPrintedXML> p_Up)
         {
             log.TraceMethod();
             C_DataManagerCentral = new clDataManagerCentral();
-            _taltatiaAPILibrary.IdentificationShop auth = (_taltatiaAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+            _5netAPILibrary.IdentificationShop auth = (_5netAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
             C_DataManagerCentral.setConnexionString(auth.connexionCentrale, log);
 
             try
@@ -27,7 +27,7 @@ namespace WcfSynchro
                     log.Debug("Received: '" + p_Up.Count().ToString() + "' TicketPrintedXML");
                     var genericUp = clBusinessLayerWS.Up_genericConvertTables(p_Up);
 
-                    var data = C_DataManagerCentral.Up_InsertUpdateGenericTable<_taltaTiaSynchroDataCentral.TicketPrintedXML>(genericUp, null);
+                    var data = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.TicketPrintedXML>(genericUp, null);
                     if (data != null && data.Count > 0)
                     {
                         log.Info("Success for: '" + data.Count.ToString() + "' / '" + p_Up.Count.ToString() + "' TicketPrintedXML in central.");
@@ -63,7 +63,7 @@ namespace WcfSynchro
             log.TraceMethod();
             try
             {
-                return _taltaTiaUtil.UrlShortener.GetShortCmURL(longUrl);
+                return _5NetUtil.UrlShortener.GetShortCmURL(longUrl);
             }
             catch (Exception ex)
             {
@@ -74,7 +74,7 @@ namespace WcfSynchro
 
         #region Subscriptions :
 
-        public List<_taltaTiaSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao> Up_SubcriptionsByshop(IList<_taltaTiaSynchroData.TabelaPrecoServicoPacoteItemCartao> p_table, int p_codeShop, string s_connexionCentrale)
+        public List<_5NetSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao> Up_SubcriptionsByshop(IList<_5NetSynchroData.TabelaPrecoServicoPacoteItemCartao> p_table, int p_codeShop, string s_connexionCentrale)
         {
             try
             {
@@ -82,13 +82,13 @@ namespace WcfSynchro
                 if (p_table != null && p_table.Count > 0)
                 {
                     C_DataManagerCentral = new clDataManagerCentral();
-                    _taltatiaAPILibrary.IdentificationShop auth = (_taltatiaAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                    _5netAPILibrary.IdentificationShop auth = (_5netAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                     C_DataManagerCentral.setConnexionString(auth.connexionCentrale, log);
 
                     log.Info("Received '" + p_table.Count.ToString() + "' TabelaPrecoServicoPacoteItemCartao");
                     var genericUp = clBusinessLayerWS.Up_genericConvertTables(p_table);
 
-                    List<_taltaTiaSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao> data = new List<_taltaTiaSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao>();
+                    List<_5NetSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao> data = new List<_5NetSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao>();
                     data = C_DataManagerCentral.Up_SubcriptionsByshop(genericUp, p_codeShop, log);
                     if (data != null && data.Count > 0)
                     {
@@ -104,7 +104,7 @@ namespace WcfSynchro
                 else
                 {
                     log.Error("table in parameters is null or empty");
-                    return new List<_taltaTiaSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao>();
+                    return new List<_5NetSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao>();
                 }
             }
             catch (Exception ex)
@@ -115,7 +115,7 @@ namespace WcfSynchro
         }
 
 
-        public List<_taltaTiaSynchroDataCentral.SubscriptionsSynchro> Up_HeaderSubcriptionsByshop(IList<_taltaTiaSynchroDataCentral.SubscriptionsSynchro> p_table, int p_codeShop, string s_connexionCentrale)
+        public List<_5NetSynchroDataCentral.SubscriptionsSynchro> Up_HeaderSubcriptionsByshop(IList<_5NetSynchroDataCentral.SubscriptionsSynchro> p_table, int p_codeShop, string s_connexionCentrale)
         {
             try
             {
@@ -123,12 +123,12 @@ namespace WcfSynchro
                 if (p_table != null && p_table.Count > 0)
                 {
                     C_DataManagerCentral = new clDataManagerCentral();
-                    _taltatiaAPILibrary.IdentificationShop auth = (_taltatiaAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                    _5netAPILibrary.IdentificationShop auth = (_5netAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                     C_DataManagerCentral.setConnexionString(auth.connexionCentrale, log);
 
                     log.Info("Received '" + p_table.Count.ToString() + "' SubscriptionsSynchro");
 
-                    List<_taltaTiaSynchroDataCentral.SubscriptionsSynchro> data = new List<_taltaTiaSynchroDataCentral.SubscriptionsSynchro>();
+                    List<_5NetSynchroDataCentral.SubscriptionsSynchro> data = new List<_5NetSynchroDataCentral.SubscriptionsSynchro>();
                     data = C_DataManagerCentral.Up_NewSubcriptionsByshop(p_table, p_codeShop, log);
                     if (data != null && data.Count > 0)
                     {
@@ -144,7 +144,7 @@ namespace WcfSynchro
                 else
                 {
                     log.Error("table in parameters is null or empty");
-                    return new List<_taltaTiaSynchroDataCentral.SubscriptionsSynchro>();
+                    return new List<_5NetSynchroDataCentral.SubscriptionsSynchro>();
                 }
             }
             catch (Exception ex)
@@ -154,13 +154,13 @@ namespace WcfSynchro
             }
         }
 
-        public List<_taltaTiaSynchroDataCentral.pWS_SynchroDown_PacoteResult> Down_GetSynchroDownPacote(int p_CodeShop, string p_stringConnexionCentrale)
+        public List<_5NetSynchroDataCentral.pWS_SynchroDown_PacoteResult> Down_GetSynchroDownPacote(int p_CodeShop, string p_stringConnexionCentrale)
         {
             log.TraceMethod();
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop auth = (_taltatiaAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop auth = (_5netAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 C_DataManagerCentral.setConnexionString(auth.connexionCentrale, log);
                 return C_DataManagerCentral.GetSynchroDownPacote(log, p_CodeShop);
             }
@@ -171,13 +171,13 @@ namespace WcfSynchro
             }
         }
 
-        public List<_taltaTiaSynchroDataCentral.pWS_SynchroDown_SubscriptionsResult> Down_GetSynchroDownSubscriptions(int p_CodeShop, string p_stringConnexionCentrale)
+        public List<_5NetSynchroDataCentral.pWS_SynchroDown_SubscriptionsResult> Down_GetSynchroDownSubscriptions(int p_CodeShop, string p_stringConnexionCentrale)
         {
             log.TraceMethod();
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop auth = (_taltatiaAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop auth = (_5netAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 C_DataManagerCentral.setConnexionString(auth.connexionCentrale, log);
                 return C_DataManagerCentral.GetSynchroDownSubscriptions(log, p_CodeShop);
             }
@@ -194,7 +194,7 @@ namespace WcfSynchro
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop auth = (_taltatiaAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop auth = (_5netAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 C_DataManagerCentral.setConnexionString(auth.connexionCentrale, log);
                 return C_DataManagerCentral.Down_DeleteSincronizacaoLojaByKey(p_codeShop, Key, log);
             }
@@ -206,13 +206,13 @@ namespace WcfSynchro
         }
         #endregion
         // ************************** EQUIPAMENTOS DA LOJA ************************************ //
-        public bool Up_ConfigEquipmentShop(int p_codeShop, List<_taltaTiaSynchroData.INI> Eqts)
+        public bool Up_ConfigEquipmentShop(int p_codeShop, List<_5NetSynchroData.INI> Eqts)
         {
             log.TraceMethod();
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop auth = (_taltatiaAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop auth = (_5netAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 C_DataManagerCentral.setConnexionString(auth.connexionCentrale, log);
                 var generic = clBusinessLayerWS.Up_genericConvertTables(Eqts);
                 return C_DataManagerCentral.ConfigEquipmentShop(p_codeShop, generic);
@@ -226,13 +226,13 @@ namespace WcfSynchro
 
 
         #region LocalSyncStatus :
-        public void Up_LocalSyncByshop(IList<_taltaTiaSynchroDataCentral.LocalSyncStatus> p_table, int p_codeShop)
+        public void Up_LocalSyncByshop(IList<_5NetSynchroDataCentral.LocalSyncStatus> p_table, int p_codeShop)
         {
             log.TraceMethod();
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                _taltatiaAPILibrary.IdentificationShop auth = (_taltatiaAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop auth = (_5netAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 C_DataManagerCentral.setConnexionString(auth.connexionCentrale, log);
                 C_DataManagerCentral.UPLocalSyncStatus(p_codeShop, p_table);
             }
@@ -244,7 +244,7 @@ namespace WcfSynchro
         #endregion
 
         #region TagsArticles :
-        public List<_taltaTiaSynchroDataCentral.TagsArticles> Up_TagsArticlesByshop(IList<_taltaTiaSynchroDataCentral.TagsArticles> p_table, int p_codeShop)
+        public List<_5NetSynchroDataCentral.TagsArticles> Up_TagsArticlesByshop(IList<_5NetSynchroDataCentral.TagsArticles> p_table, int p_codeShop)
         {
             log.TraceMethod();
             try
@@ -254,12 +254,12 @@ namespace WcfSynchro
                 if (p_table != null && p_table.Count > 0)
                 {
                     C_DataManagerCentral = new clDataManagerCentral();
-                    _taltatiaAPILibrary.IdentificationShop auth = (_taltatiaAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                    _5netAPILibrary.IdentificationShop auth = (_5netAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                     C_DataManagerCentral.setConnexionString(auth.connexionCentrale, log);
 
                     log.Info("Received '" + p_table.Count.ToString() + "' TagsArticles");
                     
-                    List<_taltaTiaSynchroDataCentral.TagsArticles> data = new List<_taltaTiaSynchroDataCentral.TagsArticles>();
+                    List<_5NetSynchroDataCentral.TagsArticles> data = new List<_5NetSynchroDataCentral.TagsArticles>();
                     data = C_DataManagerCentral.Up_NewTagsArticlesByShop(p_table, p_codeShop, log);
                     if (data != null && data.Count > 0)
                     {
@@ -275,7 +275,7 @@ namespace WcfSynchro
                 else
                 {
                     log.Error("table in parameters is null or empty");
-                    return new List<_taltaTiaSynchroDataCentral.TagsArticles>();
+                    return new List<_5NetSynchroDataCentral.TagsArticles>();
                 }
             }
             catch (Exception ex)
@@ -286,7 +286,7 @@ namespace WcfSynchro
         }
         #endregion
 
-        public List<_taltaTiaSynchroDataCentral.LoginLocal> Up_LoginLocal(IList<_taltaTiaSynchroDataCentral.LoginLocal> p_table)
+        public List<_5NetSynchroDataCentral.LoginLocal> Up_LoginLocal(IList<_5NetSynchroDataCentral.LoginLocal> p_table)
         {
             log.TraceMethod();
             try
@@ -296,12 +296,12 @@ namespace WcfSynchro
                 if (p_table != null && p_table.Count > 0)
                 {
                     C_DataManagerCentral = new clDataManagerCentral();
-                    _taltatiaAPILibrary.IdentificationShop auth = (_taltatiaAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                    _5netAPILibrary.IdentificationShop auth = (_5netAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                     C_DataManagerCentral.setConnexionString(auth.connexionCentrale, log);
 
                     log.Info("Received '" + p_table.Count.ToString() + "' LoginLocal");
 
-                    List<_taltaTiaSynchroDataCentral.LoginLocal> data = new List<_taltaTiaSynchroDataCentral.LoginLocal>();
+                    List<_5NetSynchroDataCentral.LoginLocal> data = new List<_5NetSynchroDataCentral.LoginLocal>();
                     data = C_DataManagerCentral.Up_LoginLocal(p_table, log);
                     if (data != null && data.Count > 0)
                     {
@@ -317,7 +317,7 @@ namespace WcfSynchro
                 else
                 {
                     log.Error("table in parameters is null or empty");
-                    return new List<_taltaTiaSynchroDataCentral.LoginLocal>();
+                    return new List<_5NetSynchroDataCentral.LoginLocal>();
                 }
             }
             catch (Exception ex)
@@ -328,7 +328,7 @@ namespace WcfSynchro
         }
         #region LogTicketTrocaFormaPagamento :
 
-        public List<_taltaTiaSynchroDataCentral.LogTicketTrocaFormaPagamento> Up_LogTicketTrocaFormaPagamentoByshop(IList<_taltaTiaSynchroDataCentral.LogTicketTrocaFormaPagamento> p_table)
+        public List<_5NetSynchroDataCentral.LogTicketTrocaFormaPagamento> Up_LogTicketTrocaFormaPagamentoByshop(IList<_5NetSynchroDataCentral.LogTicketTrocaFormaPagamento> p_table)
         {
             log.TraceMethod();
             try
@@ -338,12 +338,12 @@ namespace WcfSynchro
                 if (p_table != null && p_table.Count > 0)
                 {
                     C_DataManagerCentral = new clDataManagerCentral();
-                    _taltatiaAPILibrary.IdentificationShop auth = (_taltatiaAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                    _5netAPILibrary.IdentificationShop auth = (_5netAPILibrary.IdentificationShop)OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                     C_DataManagerCentral.setConnexionString(auth.connexionCentrale, log);
 
                     log.Info("Received '" + p_table.Count.ToString() + "' LogTicketTrocaFormaPagamento");
 
-                    List<_taltaTiaSynchroDataCentral.LogTicketTrocaFormaPagamento> data = new List<_taltaTiaSynchroDataCentral.LogTicketTrocaFormaPagamento>();
+                    List<_5NetSynchroDataCentral.LogTicketTrocaFormaPagamento> data = new List<_5NetSynchroDataCentral.LogTicketTrocaFormaPagamento>();
                     data = C_DataManagerCentral.Up_LogTicketTrocaFormaPagamentoByshop(p_table);
                     if (data != null && data.Count > 0)
                     {
@@ -359,7 +359,7 @@ namespace WcfSynchro
                 else
                 {
                     log.Error("table in parameters is null or empty");
-                    return new List<_taltaTiaSynchroDataCentral.LogTicketTrocaFormaPagamento>();
+                    return new List<_5NetSynchroDataCentral.LogTicketTrocaFormaPagamento>();
                 }
             }
             catch (Exception ex)

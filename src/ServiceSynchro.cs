@@ -14,7 +14,7 @@ using _5netAPILibrary;
 namespace WcfSynchro
 {
     [AuthenticationInspectorBehavior]
-    public class ServiceSynchro : ISynchro
+    public partial class ServiceSynchro : ISynchro
     {
         private NTLog log;
 

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+
+namespace _5NetSynchroData
+{
+    public partial class Lot
+    {
+        public int lot_ID { get; set; }
+    }
+}

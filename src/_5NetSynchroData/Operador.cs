@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+
+namespace _5NetSynchroData
+{
+    public partial class Operador
+    {
+        public bool? ope_AcessaDashboard { get; set; }
+        public bool ope_AcessaPDVBotaoAbreGaveta { get; set; }
+        public bool? ope_AcessaPDVDiversosPecaServico { get; set; }
+        public bool ope_AcessaPDVMovimentacaoCaixa { get; set; }
+        public bool? ope_AcessaPDVNFEs { get; set; }
+        public bool ope_AcessaPDVNotaCredito { get; set; }
+        public bool ope_AcessaPDVReimpressao { get; set; }
+        public bool? ope_AcessaPDVRelatoriosNaoTemPermissao { get; set; }
+        public bool? ope_AcessaPDVRotinasTEF { get; set; }
+        public bool ope_AcessoAdministracao { get; set; }
+        public bool ope_AcessoCRM { get; set; }
+        public bool ope_AcessoFinanceiro { get; set; }
+        public bool ope_AcessoPDV { get; set; }
+        public bool ope_AcessoPDVAnula { get; set; }
+        public bool ope_AcessoPDVBaixaFaturamento { get; set; }
+        public bool ope_AcessoPDVFechaCaixa { get; set; }
+        public bool ope_AcessoPDVFechaCaixaControleFinal { get; set; }
+        public bool ope_AcessoPDVFechaCaixaVisualizaValorRecebidoDia { get; set; }
+        public bool ope_AcessoPainelControle { get; set; }
+        public bool ope_AcessoSeguranca { get; set; }
+        public bool? ope_AcessoTrocarExecutor { get; set; }
+        public bool ope_Ativo { get; set; }
+        public string ope_Bairro { get; set; }
+        public string ope_CBO { get; set; }
+        public string ope_CEP { get; set; }
+        public string ope_CPF { get; set; }
+        public string ope_CTPS { get; set; }
+        public string ope_Cidade { get; set; }
+        public int ope_Codigo { get; set; }
+        public int ope_CodigoBarrasOperadorCentral { get; set; }
+        public int ope_CodigoFuncao { get; set; }
+        public int ope_CodigoLoja { get; set; }
+        public int ope_CodigoMotivoSaida { get; set; }
+        public int ope_CodigoOperadorCentral { get; set; }
+        public bool ope_Coleta { get; set; }
+        public decimal? ope_ComissaoAvaliacaoServico { get; set; }
+        public decimal ope_ComissaoDisponibilizacaoServico { get; set; }
+        public decimal ope_ComissaoExecucaoServico { get; set; }
+        public decimal? ope_ComissaoFaturamentoProduto { get; set; }
+        public decimal? ope_ComissaoFaturamentoServico { get; set; }
+        public decimal ope_ComissaoVendaProduto { get; set; }
+        public decimal ope_ComissaoVendaServico { get; set; }
+        public string ope_Complemento { get; set; }
+        public bool ope_Cortesia { get; set; }
+        public string ope_DDD { get; set; }
+        public string ope_DDD2 { get; set; }
+        public string ope_DDD3 { get; set; }
+        public DateTime ope_DataAdmissao { get; set; }
+        public DateTime ope_DataDemissao { get; set; }
+        public DateTime ope_DataNascimento { get; set; }
+        public string ope_DepartamentoSetor { get; set; }
+        public decimal ope_DescontoMaximoProduto { get; set; }
+        public decimal ope_DescontoMaximoServico { get; set; }
+        public string ope_EMail { get; set; }
+        public string ope_Endereco { get; set; }
+        public string ope_Entrada26 { get; set; }
+        public string ope_EntradaDomingo { get; set; }
+        public string ope_EntradaSabado { get; set; }
+        public string ope_Escolaridade { get; set; }
+        public string ope_EstadoCivil { get; set; }
+        public bool ope_Estuda { get; set; }
+        public bool ope_Executa { get; set; }
+        public bool ope_ExigePagamentoAVistaPDV { get; set; }
+        public string ope_Filhos { get; set; }
+        public bool ope_GerenciaDescontoPadraoClientePDV { get; set; }
+        public string ope_HorasMes { get; set; }
+        public string ope_Intervalo26 { get; set; }
+        public string ope_IntervaloDomingo { get; set; }
+        public string ope_IntervaloSabado { get; set; }
+        public bool ope_NaoIncluiHorarioDoOperador { get; set; }
+        public string ope_Nome { get; set; }
+        public string ope_NomeCompleto { get; set; }
+        public int ope_Numero { get; set; }
+        public string ope_Pais { get; set; }
+        public string ope_Passaporte { get; set; }
+        public bool? ope_PermiteAlteraPrecoServicoPDV { get; set; }
+        public bool? ope_PermiteTrocaFormaPagamentoTicketPDV { get; set; }
+        public string ope_RG { get; set; }
+        public bool ope_RemuneracaoVariavel { get; set; }
+        public string ope_Saida26 { get; set; }
+        public string ope_SaidaDomingo { get; set; }
+        public string ope_SaidaSabado { get; set; }
+        public string ope_Senha { get; set; }
+        public string ope_Sexo { get; set; }
+        public string ope_Sobrenome { get; set; }
+        public string ope_Telefone1 { get; set; }
+        public string ope_Telefone2 { get; set; }
+        public string ope_Telefone3 { get; set; }
+        public string ope_TipoPessoa { get; set; }
+        public string ope_UF { get; set; }
+        public bool ope_Vende { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace _5NetSynchroData
+{
+    public partial class TicketPeca
+    {
+        public int tkp_CodigoPeca { get; set; }
+        public List<TicketPecaAdicional> TicketPecaAdicional { get; set; } = new List<TicketPecaAdicional>();
+        public List<TicketPecaObservacaoDefeito> TicketPecaObservacaoDefeito { get; set; } = new List<TicketPecaObservacaoDefeito>();
+        public List<TicketPecaServico> TicketPecaServico { get; set; } = new List<TicketPecaServico>();
+    }
+}

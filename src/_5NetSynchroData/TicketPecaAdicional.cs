@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+
+namespace _5NetSynchroData
+{
+    public partial class TicketPecaAdicional
+    {
+    }
+}

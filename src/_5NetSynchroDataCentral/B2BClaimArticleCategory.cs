@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace _5NetSynchroDataCentral
+{
+    [Table(Name = "B2BClaimArticleCategory")]
+    public partial class B2BClaimArticleCategory
+    {
+        [Column] public long Clc_ClaimId { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace _5NetSynchroDataCentral
+{
+    public partial class PriceListKilo
+    {
+    }
+}

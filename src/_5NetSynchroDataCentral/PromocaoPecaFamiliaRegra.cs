@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace _5NetSynchroDataCentral
+{
+    [Table(Name = "PromocaoPecaFamiliaRegra")]
+    public partial class PromocaoPecaFamiliaRegra
+    {
+    }
+}

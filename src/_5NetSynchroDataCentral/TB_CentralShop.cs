@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace _5NetSynchroDataCentral
+{
+    [Table(Name = "TB_CentralShop")]
+    public partial class TB_CentralShop
+    {
+        [Column] public int loj_Codigo { get; set; }
+        [Column] public string loj_Nome { get; set; }
+        [Column] public string loj_Token { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace _5NetSynchroDataCentral
+{
+    [Table(Name = "TicketPeca")]
+    public partial class TicketPeca
+    {
+        [Column] public int? tkp_CodigoFuncionarioB2B { get; set; }
+        [Column] public int tkp_NumeroItem { get; set; }
+        [Column] public int? tkp_PontosUnidadeLavagem { get; set; }
+        [Column] public int? tkp_Quantidade { get; set; }
+        public EntitySet<TicketPecaAdicional> TicketPecaAdicional { get; set; } = new EntitySet<TicketPecaAdicional>();
+        public EntitySet<TicketPecaObservacaoDefeito> TicketPecaObservacaoDefeito { get; set; } = new EntitySet<TicketPecaObservacaoDefeito>();
+        public EntitySet<TicketPecaServico> TicketPecaServico { get; set; } = new EntitySet<TicketPecaServico>();
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace _5NetSynchroDataCentral
+{
+    [Table(Name = "TicketPressing")]
+    public partial class TicketPressing
+    {
+        [Column] public string tpg_CodigoBarrasTicketPessing { get; set; }
+        [Column] public int tpg_CodigoClienteB2B { get; set; }
+        [Column] public int tpg_CodigoLoja { get; set; }
+        [Column] public DateTime tpg_DataLog { get; set; }
+        [Column] public int tpg_NumeroItem { get; set; }
+        [Column] public int tpg_NumeroSerie { get; set; }
+        [Column] public int tpg_NumeroTicket { get; set; }
+    }
+}
