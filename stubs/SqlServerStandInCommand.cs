@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
-using System.Text;
 using System.Text.RegularExpressions;
 using Npgsql;
 using NpgsqlTypes;
@@ -133,7 +132,8 @@ namespace SqlServerStandIn
             DataRow l_first = l_table.Rows.Count > 0 ? l_table.Rows[0] : null;
             foreach (KeyValuePair<string, NpgsqlParameter> l_output in l_outputs)
                 l_output.Value.Value = l_first != null && l_table.Columns.Contains(l_output.Key) ? l_first[l_output.Key] : DBNull.Value;
-            NpgsqlParameter l_return = m_inner.Parameters.FirstOrDefault(p => p.Direction == ParameterDirection.ReturnValue);
+            NpgsqlParameter l_return = m_inner.Parameters.FirstOrDefault(p => p.Direction == ParameterDirection.ReturnValue
+                || string.Equals(p.ParameterName.TrimStart('@'), "RETURN_VALUE", StringComparison.OrdinalIgnoreCase));
             if (l_return != null)
                 l_return.Value = l_first != null && l_table.Columns.Contains("return_value") && !IsNull(l_first["return_value"])
                     ? Convert.ToInt32(l_first["return_value"]) : 0;

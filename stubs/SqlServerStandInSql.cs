@@ -22,6 +22,8 @@ namespace SqlServerStandIn
             l_sql = Regex.Replace(l_sql, @"\bNCHAR\(", "chr(");
             l_sql = Regex.Replace(l_sql, @"\bISNULL\(", "COALESCE(");
             l_sql = Regex.Replace(l_sql, @"\bGETDATE\(\)", "LOCALTIMESTAMP");
+            l_sql = Regex.Replace(l_sql, @"\bLEN\(", "length(");
+            l_sql = Regex.Replace(l_sql, @"\bDATEPART\((?<part>Year|Month|Day|Hour|Minute),", m => "DATE_PART('" + m.Groups["part"].Value.ToLowerInvariant() + "',");
             l_sql = RewriteTops(l_sql);                                                  // SELECT TOP (n) ... -> SELECT ... LIMIT n
             return l_sql;
         }
@@ -42,6 +44,7 @@ namespace SqlServerStandIn
                 else if (c == '[')
                 {
                     int l_end = p_sql.IndexOf(']', i);
+                    if (l_end < 0) l_end = p_sql.Length;
                     l_result.Append('"').Append(p_sql, i + 1, l_end - i - 1).Append('"');
                     i = l_end;
                 }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.ServiceModel.Description;
+using System.Transactions;
 
 namespace WcfDataLayer
 {
@@ -25,6 +26,9 @@ namespace WcfDataLayer
             foreach (IServiceBehavior l_behavior in serviceType.GetCustomAttributes(true).OfType<IServiceBehavior>())
                 if (!l_host.Description.Behaviors.Contains(l_behavior.GetType()))
                     l_host.Description.Behaviors.Add(l_behavior);
+            // Mono's ServiceHost leaves an ambient transaction on the thread that opens it, which
+            // would keep that thread's later database work from being committed
+            l_host.Opened += (sender, args) => Transaction.Current = null;
             return l_host;
         }
 

@@ -8,7 +8,7 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "B2BCliente")]
     public partial class B2BCliente
     {
-        [Column] public int bcl_Codigo { get; set; }
+        [Column(IsPrimaryKey = true)] public int bcl_Codigo { get; set; }
         [Column] public char bcl_FuncionarioControleNumeroLavagens { get; set; }
         [Column] public int bcl_UnidadeManutencaoYN { get; set; }
         [Column] public char bcl_UniformeControle { get; set; }

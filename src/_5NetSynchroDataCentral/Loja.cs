@@ -9,7 +9,7 @@ namespace _5NetSynchroDataCentral
     public partial class Loja
     {
         [Column] public string loj_CaminhoBD { get; set; }
-        [Column] public int loj_Codigo { get; set; }
+        [Column(IsPrimaryKey = true)] public int loj_Codigo { get; set; }
         [Column] public DateTime? loj_DataUltimaAtualizacao { get; set; }
         [Column] public double loj_EspacoDriveBD { get; set; }
         [Column] public char loj_NaoAtualizaVersao { get; set; }

@@ -5,11 +5,11 @@ using System.Data.Linq.Mapping;
 
 namespace _5NetSynchroDataCentral
 {
-    [Table(Name = "TB_CentralShop")]
+    [Table(Name = "Loja")]
     public partial class TB_CentralShop
     {
-        [Column] public int loj_Codigo { get; set; }
+        [Column(IsPrimaryKey = true)] public int loj_Codigo { get; set; }
         [Column] public string loj_Nome { get; set; }
-        [Column] public string loj_Token { get; set; }
+        public string loj_Token { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "TB_ScriptSQL")]
     public partial class TB_ScriptSQL
     {
-        [Column] public int scr_Codigo { get; set; }
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int scr_Codigo { get; set; }
         [Column] public int scr_CodigoLoja { get; set; }
         [Column] public int scr_CodigoPais { get; set; }
         [Column] public string scr_Script { get; set; }

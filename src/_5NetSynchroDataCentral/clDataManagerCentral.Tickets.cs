@@ -7,10 +7,6 @@ namespace _5NetSynchroDataCentral
 {
     public partial class clDataManagerCentral
     {
-        public List<T> Up_InsertUpdateGenericTable<T>(List<object> l_oList, string p_arg1) where T : class
-        {
-            throw new NotImplementedException();
-        }
 
         public List<TicketPressing> GetTicketPressing(int p_CodeShop, NTLog p_log)
         {

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
 using System.Linq;
+using System.Linq.Expressions;
 using _5NetUtil;
 
 namespace _5NetSynchroDataCentral
@@ -74,6 +77,81 @@ namespace _5NetSynchroDataCentral
                 log.TraceException(ex);
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Stores converted rows of a central table: a row whose key is not stored yet is inserted,
+        /// a stored one gets the row's columns (those that p_mode lets change). Returns the stored
+        /// rows, or null on error.
+        /// </summary>
+        public List<T> Up_InsertUpdateGenericTable<T>(List<object> p_rows, string p_mode) where T : class
+        {
+            try
+            {
+                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
+                {
+                    Table<T> l_table = db.GetTable<T>();
+                    MetaType l_meta = db.Mapping.GetTable(typeof(T)).RowType;
+                    List<T> l_stored = new List<T>();
+                    foreach (T l_row in p_rows.Cast<T>())
+                    {
+                        T l_existing = IsNew(l_meta, l_row) ? null : l_table.FirstOrDefault(KeyEquals(l_meta, l_row));
+                        if (l_existing == null)
+                        {
+                            l_table.InsertOnSubmit(l_row);
+                            l_stored.Add(l_row);
+                        }
+                        else
+                        {
+                            object l_target = l_existing;
+                            foreach (MetaDataMember l_column in l_meta.PersistentDataMembers.Where(m => !m.IsPrimaryKey && !m.IsAssociation && !m.IsDbGenerated && Updates(p_mode, m.Name)))
+                                l_column.MemberAccessor.SetBoxedValue(ref l_target, l_column.MemberAccessor.GetBoxedValue(l_row));
+                            l_stored.Add(l_existing);
+                        }
+                    }
+                    db.SubmitChanges();
+                    log.Info(l_stored.Count + " rows stored in " + typeof(T).Name);
+                    return l_stored;
+                }
+            }
+            catch (Exception ex)
+            {
+                log.Error("Up_InsertUpdateGenericTable<" + typeof(T).Name + ">: " + ex.Message);
+                log.TraceException(ex);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The columns that an upload in the given mode changes on a row already stored
+        /// </summary>
+        private static bool Updates(string p_mode, string p_column)
+        {
+            switch (p_mode)
+            {
+                default:
+                    return true;
+            }
+        }
+
+        /// <summary>
+        /// A row whose generated key has no value yet
+        /// </summary>
+        private static bool IsNew(MetaType p_meta, object p_row)
+        {
+            return p_meta.IdentityMembers.Any(k => k.IsDbGenerated && Equals(k.MemberAccessor.GetBoxedValue(p_row), Activator.CreateInstance(k.Type)));
+        }
+
+        /// <summary>
+        /// row => row.key1 == value1 &amp;&amp; ... for the key columns of p_row
+        /// </summary>
+        private static Expression<Func<T, bool>> KeyEquals<T>(MetaType p_meta, T p_row)
+        {
+            ParameterExpression l_parameter = Expression.Parameter(typeof(T), "row");
+            Expression l_body = p_meta.IdentityMembers
+                .Select(k => (Expression)Expression.Equal(Expression.PropertyOrField(l_parameter, k.Name), Expression.Constant(k.MemberAccessor.GetBoxedValue(p_row), k.Type)))
+                .Aggregate(Expression.AndAlso);
+            return Expression.Lambda<Func<T, bool>>(l_body, l_parameter);
         }
     }
 }
