@@ -1,18 +1,21 @@
+using System;
 using System.Collections.Specialized;
 using System.Configuration;
+using System.Xml;
 
 namespace WcfSynchro.Properties
 {
     // Mono's default settings provider does not read the applicationSettings of the application's
-    // configuration file (Web.config, the tests' configuration): the settings are read from it here.
+    // configuration file (Web.config, the tests' configuration), and Mono's web configuration fails
+    // on that section: the settings are read from the file here.
     [SettingsProvider(typeof(ConfigurationSettingsProvider))]
     internal sealed partial class Settings
     {
     }
 
     /// <summary>
-    /// Reads application-scoped settings from the applicationSettings section of the configuration
-    /// file, falling back to their default values
+    /// Reads application-scoped settings from the applicationSettings section of the application's
+    /// configuration file, falling back to their default values
     /// </summary>
     internal class ConfigurationSettingsProvider : SettingsProvider
     {
@@ -25,12 +28,13 @@ namespace WcfSynchro.Properties
 
         public override SettingsPropertyValueCollection GetPropertyValues(SettingsContext context, SettingsPropertyCollection collection)
         {
-            ClientSettingsSection l_section = ConfigurationManager.GetSection("applicationSettings/" + typeof(Settings).FullName) as ClientSettingsSection;
+            XmlDocument l_configuration = new XmlDocument();
+            l_configuration.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
             SettingsPropertyValueCollection l_values = new SettingsPropertyValueCollection();
             foreach (SettingsProperty l_property in collection)
             {
-                SettingElement l_element = l_section == null ? null : l_section.Settings.Get(l_property.Name);
-                l_values.Add(new SettingsPropertyValue(l_property) { SerializedValue = l_element != null ? l_element.Value.ValueXml.InnerText : l_property.DefaultValue, IsDirty = false });
+                XmlNode l_value = l_configuration.SelectSingleNode("/configuration/applicationSettings/" + typeof(Settings).FullName + "/setting[@name='" + l_property.Name + "']/value");
+                l_values.Add(new SettingsPropertyValue(l_property) { SerializedValue = l_value != null ? l_value.InnerText : l_property.DefaultValue, IsDirty = false });
             }
             return l_values;
         }
