@@ -5,5 +5,8 @@ namespace _5NetSynchroData
 {
     public partial class B2BClaimArticleCategory
     {
+        public long Clc_ClaimId { get; set; }
+        public int Clc_ArticleCategoryId { get; set; }
+        public int Clc_Quantity { get; set; }
     }
 }

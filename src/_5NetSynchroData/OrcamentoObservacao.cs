@@ -5,5 +5,9 @@ namespace _5NetSynchroData
 {
     public partial class OrcamentoObservacao
     {
+        public int oob_CodigoLoja { get; set; }
+        public int oob_NumeroOrcamento { get; set; }
+        public int oob_Item { get; set; }
+        public string oob_Observacao { get; set; }
     }
 }

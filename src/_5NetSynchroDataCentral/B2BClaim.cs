@@ -8,6 +8,9 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "B2BClaim")]
     public partial class B2BClaim
     {
-        [Column] public long Cla_Id { get; set; }
+        [Column(IsPrimaryKey = true)] public long Cla_Id { get; set; }
+        [Column] public int Cla_ShopCode { get; set; }
+        [Column] public int Cla_CustomerCode { get; set; }
+        [Column] public string Cla_Description { get; set; }
     }
 }

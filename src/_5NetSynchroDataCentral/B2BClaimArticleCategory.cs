@@ -8,6 +8,8 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "B2BClaimArticleCategory")]
     public partial class B2BClaimArticleCategory
     {
-        [Column] public long Clc_ClaimId { get; set; }
+        [Column(IsPrimaryKey = true)] public long Clc_ClaimId { get; set; }
+        [Column(IsPrimaryKey = true)] public int Clc_ArticleCategoryId { get; set; }
+        [Column] public int Clc_Quantity { get; set; }
     }
 }

@@ -8,5 +8,8 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "Covers")]
     public partial class Covers
     {
+        [Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [Column] public int OrderID { get; set; }
+        [Column] public string Description { get; set; }
     }
 }

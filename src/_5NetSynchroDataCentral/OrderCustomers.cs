@@ -8,5 +8,7 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "OrderCustomers")]
     public partial class OrderCustomers
     {
+        [Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [Column] public string Name { get; set; }
     }
 }

@@ -8,5 +8,10 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "Orders")]
     public partial class Orders
     {
+        [Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [Column] public int ShopCode { get; set; }
+        [Column] public int? OrderCustomerID { get; set; }
+        [Column] public string TypeConveyor { get; set; }
+        [Column] public string ExternalCode { get; set; }
     }
 }
