@@ -28,7 +28,7 @@ namespace _5NetSynchroDataCentral
         }
 
         /// <summary>
-        /// Orders are copied without their covers and customer, which UpdateOrders stores itself
+        /// Orders are copied without their covers, which UpdateOrders stores itself from the list sent beside them
         /// </summary>
         public static void MapOrder(object p_source, object p_destination, NTLog p_log)
         {
