@@ -5,5 +5,9 @@ namespace _5NetSynchroData
 {
     public partial class TicketPrintedXML
     {
+        public int txm_CodigoLoja { get; set; }
+        public int txm_Serie { get; set; }
+        public int txm_NumeroTicket { get; set; }
+        public string txm_XML { get; set; }
     }
 }

@@ -8,6 +8,7 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "TicketPressing")]
     public partial class TicketPressing
     {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int tpg_Codigo { get; set; }
         [Column] public string tpg_CodigoBarrasTicketPessing { get; set; }
         [Column] public int tpg_CodigoClienteB2B { get; set; }
         [Column] public int tpg_CodigoLoja { get; set; }
