@@ -55,7 +55,7 @@ namespace WcfSynchro.Tests
                 Count("TicketPecaAdicional", "tpa", numero), Count("FluxoCaixa", "fcx", numero), Count("FluxoCaixaAPagarEmissao", "fpe", numero), Count("TicketProduto", "tpr", numero), Count("TicketObservacao", "tob", numero) };
         }
 
-        /// <summary>(employee, customer, item, quantity) of the movements booked for the ticket</summary>
+        /// <summary>(employee, customer, item, quantity, date, system, type, validation) of the movements booked for the ticket</summary>
         private static List<object[]> Movements(int numero)
         {
             return ServiceFixture.Rows(ServiceFixture.Central, "SELECT \"uem_CodigoFuncionario\", \"uem_CodigoCliente\", \"uem_Item\", \"uem_Quantidade\", \"uem_Data\", \"uem_Sistema\", \"uem_Tipo\", \"uem_Valida\" FROM \"UEMovimento\" WHERE \"uem_CodigoLoja\" = @p0 AND \"uem_Serie\" = @p1 AND \"uem_Numero\" = @p2 ORDER BY \"uem_Item\"", Loja, Serie, numero);
