@@ -1595,9 +1595,8 @@ namespace WcfSynchro
                         case "CardVerify":
                             foreach (_5NetSynchroData.CardVerify p_SourceRow in p_TableToConvert)
                             {
-                                // This case, like ClienteHistorico and ClienteHistoricoPago below,
-                                // builds new objects of the local type. The returned list then
-                                // holds local-type copies, not central entities.
+                                // This case builds new objects of the local type. The returned
+                                // list then holds local-type copies, not central entities.
                                 _5NetSynchroData.CardVerify xtoStore = new _5NetSynchroData.CardVerify();
                                 _5NetSynchroDataCentral.clMapper.MapProperties(p_SourceRow, xtoStore, "", "", "", "", log);
                                 toreturn.Add(xtoStore);
@@ -1607,7 +1606,7 @@ namespace WcfSynchro
                         case "ClienteHistorico":
                             foreach (_5NetSynchroData.ClienteHistorico p_SourceRow in p_TableToConvert)
                             {
-                                _5NetSynchroData.ClienteHistorico xtoStore = new _5NetSynchroData.ClienteHistorico();
+                                _5NetSynchroDataCentral.ClienteHistorico xtoStore = new _5NetSynchroDataCentral.ClienteHistorico();
                                 _5NetSynchroDataCentral.clMapper.MapProperties(p_SourceRow, xtoStore, "", "", "", "", log);
                                 toreturn.Add(xtoStore);
                                 CountRowsConverted(rowNumber++, p_TableToConvert.Count(), "ClienteHistorico");
@@ -1616,7 +1615,7 @@ namespace WcfSynchro
                         case "ClienteHistoricoPago":
                             foreach (_5NetSynchroData.ClienteHistoricoPago p_SourceRow in p_TableToConvert)
                             {
-                                _5NetSynchroData.ClienteHistoricoPago xtoStore = new _5NetSynchroData.ClienteHistoricoPago();
+                                _5NetSynchroDataCentral.ClienteHistoricoPago xtoStore = new _5NetSynchroDataCentral.ClienteHistoricoPago();
                                 _5NetSynchroDataCentral.clMapper.MapProperties(p_SourceRow, xtoStore, "", "", "", "", log);
                                 toreturn.Add(xtoStore);
                                 CountRowsConverted(rowNumber++, p_TableToConvert.Count(), "ClienteHistoricoPago");

@@ -5,5 +5,9 @@ namespace _5NetSynchroData
 {
     public partial class ClienteHistoricoPago
     {
+        public int chp_CodigoLoja { get; set; }
+        public int chp_Codigo { get; set; }
+        public int chp_CodigoCliente { get; set; }
+        public decimal chp_Valor { get; set; }
     }
 }

@@ -8,5 +8,9 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ClienteHistorico")]
     public partial class ClienteHistorico
     {
+        [Column(IsPrimaryKey = true)] public int clh_CodigoLoja { get; set; }
+        [Column(IsPrimaryKey = true)] public int clh_Codigo { get; set; }
+        [Column] public int clh_CodigoCliente { get; set; }
+        [Column] public string clh_Descricao { get; set; }
     }
 }

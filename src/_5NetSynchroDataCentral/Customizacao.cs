@@ -8,7 +8,8 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "Customizacao")]
     public partial class Customizacao
     {
-        [Column] public string cst_Campo { get; set; }
+        [Column(IsPrimaryKey = true)] public int cst_CodigoLoja { get; set; }
+        [Column(IsPrimaryKey = true)] public string cst_Campo { get; set; }
         [Column] public string cst_Conteudo { get; set; }
     }
 }

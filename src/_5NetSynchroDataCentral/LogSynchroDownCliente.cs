@@ -8,5 +8,9 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "LogSynchroDownCliente")]
     public partial class LogSynchroDownCliente
     {
+        [Column(IsPrimaryKey = true)] public int lsc_CodigoLoja { get; set; }
+        [Column(IsPrimaryKey = true)] public int lsc_Codigo { get; set; }
+        [Column] public int lsc_CodigoCliente { get; set; }
+        [Column] public DateTime? lsc_Data { get; set; }
     }
 }

@@ -13,6 +13,7 @@ namespace _5NetSynchroDataCentral
         [Column] public DateTime? loj_DataUltimaAtualizacao { get; set; }
         [Column] public double loj_EspacoDriveBD { get; set; }
         [Column] public char loj_NaoAtualizaVersao { get; set; }
+        [Column] public int? loj_CodigoMembro { get; set; }
         [Column] public int? loj_ProvinceID { get; set; }
         [Column] public string loj_RecoveryModel { get; set; }
         [Column] public string loj_TamanhoBD { get; set; }

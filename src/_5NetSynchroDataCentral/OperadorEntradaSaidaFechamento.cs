@@ -8,5 +8,9 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "OperadorEntradaSaidaFechamento")]
     public partial class OperadorEntradaSaidaFechamento
     {
+        [Column(IsPrimaryKey = true)] public int oes_CodigoLoja { get; set; }
+        [Column(IsPrimaryKey = true)] public int oes_Codigo { get; set; }
+        [Column] public int oes_CodigoOperador { get; set; }
+        [Column] public DateTime? oes_DataEntrada { get; set; }
     }
 }

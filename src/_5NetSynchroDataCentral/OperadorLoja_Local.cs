@@ -38,9 +38,9 @@ namespace _5NetSynchroDataCentral
         [Column] public string oll_Cidade { get; set; }
         [Column] public int oll_CodigoBarrasOperadorCentral { get; set; }
         [Column] public int oll_CodigoFuncao { get; set; }
-        [Column] public int oll_CodigoLoja { get; set; }
+        [Column(IsPrimaryKey = true)] public int oll_CodigoLoja { get; set; }
         [Column] public int oll_CodigoMotivoSaida { get; set; }
-        [Column] public int oll_CodigoOperador { get; set; }
+        [Column(IsPrimaryKey = true)] public int oll_CodigoOperador { get; set; }
         [Column] public int oll_CodigoOperadorCentral { get; set; }
         [Column] public bool oll_Coleta { get; set; }
         [Column] public decimal oll_ComissaoAvaliacaoServico { get; set; }

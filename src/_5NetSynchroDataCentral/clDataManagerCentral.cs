@@ -129,6 +129,10 @@ namespace _5NetSynchroDataCentral
         {
             switch (p_mode)
             {
+                case "Cliente_NewCustomers":
+                    return false;
+                case "Cliente_CleanWay":
+                    return p_column == "cli_Nome" || p_column == "cli_EMail";
                 default:
                     return true;
             }
