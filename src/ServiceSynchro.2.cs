@@ -235,10 +235,10 @@ namespace WcfSynchro
                     List<_5NetSynchroDataCentral.FechamentoMes_PromocaoPeixeUrbano> l_ret6 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_PromocaoPeixeUrbano>(l_oList6, null);
 
                     List<object> l_oList7 = clBusinessLayerWS.Up_genericConvertTables(p_table7);
-                    List<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorDiaSemana> l_ret7 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorDiaSemana>(l_oList7, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorHora> l_ret7 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorHora>(l_oList7, null);
 
                     List<object> l_oList8 = clBusinessLayerWS.Up_genericConvertTables(p_table8);
-                    List<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorHora> l_ret8 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorHora>(l_oList8, null);
+                    List<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorDiaSemana> l_ret8 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorDiaSemana>(l_oList8, null);
 
                     List<object> l_oList9 = clBusinessLayerWS.Up_genericConvertTables(p_table9);
                     List<_5NetSynchroDataCentral.FechamentoMes_RecepcaoTipoPagamento> l_ret9 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_RecepcaoTipoPagamento>(l_oList9, null);

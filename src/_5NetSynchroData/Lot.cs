@@ -6,5 +6,6 @@ namespace _5NetSynchroData
     public partial class Lot
     {
         public int lot_ID { get; set; }
+        public int lot_Status { get; set; }
     }
 }

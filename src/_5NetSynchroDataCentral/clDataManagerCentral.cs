@@ -1,9 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Reflection;
 using _5NetUtil;
 
 namespace _5NetSynchroDataCentral
@@ -90,25 +92,11 @@ namespace _5NetSynchroDataCentral
             {
                 using (DataCentralDataContext db = new DataCentralDataContext(connexion))
                 {
-                    Table<T> l_table = db.GetTable<T>();
-                    MetaType l_meta = db.Mapping.GetTable(typeof(T)).RowType;
+                    // the rows go back to the caller after the context is closed: no lazy loading of their children
+                    db.DeferredLoadingEnabled = false;
                     List<T> l_stored = new List<T>();
                     foreach (T l_row in p_rows.Cast<T>())
-                    {
-                        T l_existing = IsNew(l_meta, l_row) ? null : l_table.FirstOrDefault(KeyEquals(l_meta, l_row));
-                        if (l_existing == null)
-                        {
-                            l_table.InsertOnSubmit(l_row);
-                            l_stored.Add(l_row);
-                        }
-                        else
-                        {
-                            object l_target = l_existing;
-                            foreach (MetaDataMember l_column in l_meta.PersistentDataMembers.Where(m => !m.IsPrimaryKey && !m.IsAssociation && !m.IsDbGenerated && Updates(p_mode, m.Name)))
-                                l_column.MemberAccessor.SetBoxedValue(ref l_target, l_column.MemberAccessor.GetBoxedValue(l_row));
-                            l_stored.Add(l_existing);
-                        }
-                    }
+                        l_stored.Add(StoreRow(db, l_row, p_mode));
                     db.SubmitChanges();
                     log.Info(l_stored.Count + " rows stored in " + typeof(T).Name);
                     return l_stored;
@@ -120,6 +108,33 @@ namespace _5NetSynchroDataCentral
                 log.TraceException(ex);
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Queues the insert of a row whose key is not stored yet (with the children of its
+        /// associations), or copies its columns onto the stored row and stores its children the
+        /// same way; returns the row that will be stored
+        /// </summary>
+        private T StoreRow<T>(DataCentralDataContext db, T p_row, string p_mode) where T : class
+        {
+            Table<T> l_table = db.GetTable<T>();
+            MetaType l_meta = db.Mapping.GetTable(typeof(T)).RowType;
+            T l_existing = IsNew(l_meta, p_row) ? null : l_table.FirstOrDefault(KeyEquals(l_meta, p_row));
+            if (l_existing == null)
+            {
+                l_table.InsertOnSubmit(p_row);
+                return p_row;
+            }
+            object l_target = l_existing;
+            foreach (MetaDataMember l_column in l_meta.PersistentDataMembers.Where(m => !m.IsPrimaryKey && !m.IsAssociation && !m.IsDbGenerated && Updates(p_mode, m.Name)))
+                l_column.MemberAccessor.SetBoxedValue(ref l_target, l_column.MemberAccessor.GetBoxedValue(p_row));
+            foreach (MetaAssociation l_children in l_meta.Associations.Where(a => a.IsMany))
+            {
+                IList l_storedChildren = (IList)l_children.ThisMember.MemberAccessor.GetBoxedValue(l_existing);
+                foreach (object l_child in (IEnumerable)l_children.ThisMember.MemberAccessor.GetBoxedValue(p_row))
+                    l_storedChildren.Add(typeof(clDataManagerCentral).GetMethod("StoreRow", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(l_child.GetType()).Invoke(this, new object[] { db, l_child, p_mode }));
+            }
+            return l_existing;
         }
 
         /// <summary>
