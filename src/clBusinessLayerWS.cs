@@ -1593,11 +1593,11 @@ namespace WcfSynchro
                             }
                             return toreturn;
                         case "CardVerify":
-                            foreach (_5NetSynchroData.CardVerify p_SourceRow in p_TableToConvert)
+                            foreach (Object p_SourceRow in p_TableToConvert)
                             {
                                 // This case, like ClienteHistorico and ClienteHistoricoPago below,
-                                // builds new objects of the local type. The returned list then
-                                // holds local-type copies, not central entities.
+                                // builds new objects of the local type: it takes the central rows
+                                // that Down_CardVerify_WCF reads back to the shop-side type.
                                 _5NetSynchroData.CardVerify xtoStore = new _5NetSynchroData.CardVerify();
                                 _5NetSynchroDataCentral.clMapper.MapProperties(p_SourceRow, xtoStore, "", "", "", "", log);
                                 toreturn.Add(xtoStore);

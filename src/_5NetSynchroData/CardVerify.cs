@@ -5,6 +5,7 @@ namespace _5NetSynchroData
 {
     public partial class CardVerify
     {
+        public int cvy_Codigo { get; set; }
         public string cvy_CodigoBarras { get; set; }
     }
 }

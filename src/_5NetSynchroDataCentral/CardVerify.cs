@@ -8,6 +8,7 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "CardVerify")]
     public partial class CardVerify
     {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int cvy_Codigo { get; set; }
         [Column] public string cvy_CodigoBarras { get; set; }
     }
 }

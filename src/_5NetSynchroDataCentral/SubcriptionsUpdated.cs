@@ -7,5 +7,7 @@ namespace _5NetSynchroDataCentral
 {
     public partial class SubcriptionsUpdated
     {
+        public TabelaPrecoServicoPacote Subcription { get; set; }
+        public List<TabelaPrecoServicoPacoteItemCartao> Items { get; set; } = new List<TabelaPrecoServicoPacoteItemCartao>();
     }
 }

@@ -8,5 +8,7 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "TabelaPrecoServicoPacote")]
     public partial class TabelaPrecoServicoPacote
     {
+        [Column(IsPrimaryKey = true)] public int tpp_Codigo { get; set; }
+        [Column] public string tpp_Descricao { get; set; }
     }
 }

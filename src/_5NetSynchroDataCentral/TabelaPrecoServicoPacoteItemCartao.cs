@@ -8,6 +8,11 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "TabelaPrecoServicoPacoteItemCartao")]
     public partial class TabelaPrecoServicoPacoteItemCartao
     {
+        [Column(IsPrimaryKey = true)] public int tci_CodigoLoja { get; set; }
+        [Column(IsPrimaryKey = true)] public int tci_Codigo { get; set; }
+        [Column] public int tci_CodigoPacote { get; set; }
+        [Column] public string tci_NumeroCartao { get; set; }
+        [Column] public int tci_Quantidade { get; set; }
         [Column] public DateTime tci_DataInclusaoCentral { get; set; }
     }
 }

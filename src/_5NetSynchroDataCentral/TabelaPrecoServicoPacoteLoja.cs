@@ -8,5 +8,8 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "TabelaPrecoServicoPacoteLoja")]
     public partial class TabelaPrecoServicoPacoteLoja
     {
+        [Column(IsPrimaryKey = true)] public int tpl_CodigoPacote { get; set; }
+        [Column(IsPrimaryKey = true)] public int tpl_CodigoLoja { get; set; }
+        [Column] public string tpl_Excluido { get; set; }
     }
 }

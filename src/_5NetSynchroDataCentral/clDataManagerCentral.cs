@@ -129,6 +129,8 @@ namespace _5NetSynchroDataCentral
         {
             switch (p_mode)
             {
+                case "Prepayment":
+                    return p_column == "ccl_Saldo";
                 default:
                     return true;
             }

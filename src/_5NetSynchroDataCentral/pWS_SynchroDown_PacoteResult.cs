@@ -7,5 +7,8 @@ namespace _5NetSynchroDataCentral
 {
     public partial class pWS_SynchroDown_PacoteResult
     {
+        [Column] public long sil_Codigo { get; set; }
+        [Column] public int tpp_Codigo { get; set; }
+        [Column] public string tpp_Descricao { get; set; }
     }
 }

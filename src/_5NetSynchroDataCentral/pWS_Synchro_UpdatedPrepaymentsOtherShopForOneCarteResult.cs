@@ -7,5 +7,12 @@ namespace _5NetSynchroDataCentral
 {
     public partial class pWS_Synchro_UpdatedPrepaymentsOtherShopForOneCarteResult
     {
+        [Column] public int pro_CodigoLoja { get; set; }
+        [Column] public long pro_Codigo { get; set; }
+        [Column] public long pro_CodigoPrepayment { get; set; }
+        [Column] public string pro_IDCliente { get; set; }
+        [Column] public string pro_NumeroCartao { get; set; }
+        [Column] public decimal pro_Valor { get; set; }
+        [Column] public DateTime pro_Data { get; set; }
     }
 }
