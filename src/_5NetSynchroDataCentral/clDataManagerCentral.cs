@@ -144,15 +144,12 @@ namespace _5NetSynchroDataCentral
         {
             switch (p_mode)
             {
-<<<<<<< HEAD
                 case "Cliente_NewCustomers":
                     return false;
                 case "Cliente_CleanWay":
                     return p_column == "cli_Nome" || p_column == "cli_EMail";
-=======
                 case "Prepayment":
                     return p_column == "ccl_Saldo";
->>>>>>> issue5
                 default:
                     return true;
             }
