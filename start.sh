@@ -9,7 +9,7 @@ ROOT=$(pwd)
 export MONO_IOMAP=all
 
 # PostgreSQL: the cluster, the role that the connection strings use
-pg_ctlcluster 15 main start 2>/dev/null || true
+pg_ctlcluster "$(ls /usr/lib/postgresql | sort -n | tail -1)" main start 2>/dev/null || true
 until pg_isready -q -h 127.0.0.1 -p 5432; do sleep 1; done
 su postgres -c "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname='synchro'\"" | grep -q 1 ||
     su postgres -c "psql -c \"CREATE ROLE synchro LOGIN CREATEDB PASSWORD 'synchro'\""
