@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "CEPCidade")]
     public partial class CEPCidade
     {
+        [Column(IsPrimaryKey = true)] public int cep_Codigo { get; set; }
     }
 }

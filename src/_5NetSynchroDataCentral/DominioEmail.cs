@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "DominioEmail")]
     public partial class DominioEmail
     {
+        [Column(IsPrimaryKey = true)] public int dem_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "EmailDestinatario")]
     public partial class EmailDestinatario
     {
+        [Column(IsPrimaryKey = true)] public int emd_Codigo { get; set; }
     }
 }

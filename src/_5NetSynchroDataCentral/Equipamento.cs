@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "Equipamento")]
     public partial class Equipamento
     {
+        [Column(IsPrimaryKey = true)] public int eqp_Codigo { get; set; }
     }
 }

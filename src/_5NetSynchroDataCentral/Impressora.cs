@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "Impressora")]
     public partial class Impressora
     {
+        [Column(IsPrimaryKey = true)] public int imp_Codigo { get; set; }
     }
 }

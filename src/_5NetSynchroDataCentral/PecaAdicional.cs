@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "PecaAdicional")]
     public partial class PecaAdicional
     {
+        [Column(IsPrimaryKey = true)] public int pad_Codigo { get; set; }
     }
 }

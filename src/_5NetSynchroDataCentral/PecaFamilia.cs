@@ -8,5 +8,7 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "PecaFamilia")]
     public partial class PecaFamilia
     {
+        [Column(IsPrimaryKey = true)] public int pfa_Codigo { get; set; }
+        [Column] public int pfa_CodigoPais { get; set; }
     }
 }

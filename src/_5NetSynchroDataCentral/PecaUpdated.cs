@@ -7,5 +7,7 @@ namespace _5NetSynchroDataCentral
 {
     public partial class PecaUpdated
     {
+        public int pec_Codigo { get; set; }
+        public string pec_Descricao { get; set; }
     }
 }

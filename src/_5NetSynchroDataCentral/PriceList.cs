@@ -7,5 +7,8 @@ namespace _5NetSynchroDataCentral
 {
     public partial class PriceList
     {
+        public int tps_Codigo { get; set; }
+        public int tps_CodigoTabela { get; set; }
+        public decimal tps_Preco { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace _5NetSynchroDataCentral
 {
     public partial class PriceListKilo
     {
+        public int tpk_Codigo { get; set; }
+        public decimal tpk_Preco { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace _5NetSynchroDataCentral
 {
     public partial class PriceListKit
     {
+        public int tpt_Codigo { get; set; }
+        public decimal tpt_Preco { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ProdutoGrupo")]
     public partial class ProdutoGrupo
     {
+        [Column(IsPrimaryKey = true)] public int pgr_Codigo { get; set; }
     }
 }

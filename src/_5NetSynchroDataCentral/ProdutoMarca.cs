@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ProdutoMarca")]
     public partial class ProdutoMarca
     {
+        [Column(IsPrimaryKey = true)] public int pma_Codigo { get; set; }
     }
 }

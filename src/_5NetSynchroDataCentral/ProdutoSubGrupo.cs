@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ProdutoSubGrupo")]
     public partial class ProdutoSubGrupo
     {
+        [Column(IsPrimaryKey = true)] public int psg_Codigo { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace _5NetSynchroDataCentral
 {
     public partial class ProdutoUpdated
     {
+        public int pro_Codigo { get; set; }
+        public string pro_Descricao { get; set; }
     }
 }

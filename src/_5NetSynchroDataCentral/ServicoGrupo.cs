@@ -8,5 +8,7 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ServicoGrupo")]
     public partial class ServicoGrupo
     {
+        [Column(IsPrimaryKey = true)] public int sgr_Codigo { get; set; }
+        [Column] public int sgr_CodigoPais { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace _5NetSynchroDataCentral
 {
     public partial class ServicoUpdated
     {
+        public int srv_Codigo { get; set; }
+        public string srv_Descricao { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "TabelaPrecoServicoOrdenacaoPeca")]
     public partial class TabelaPrecoServicoOrdenacaoPeca
     {
+        [Column(IsPrimaryKey = true)] public int tso_Codigo { get; set; }
+        [Column] public int tso_CodigoPais { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "UnidadeSoftwareExterno")]
     public partial class UnidadeSoftwareExterno
     {
+        [Column(IsPrimaryKey = true)] public int use_Codigo { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace _5NetSynchroDataCentral.Models
 {
     public partial class TofUpdate
     {
+        public string Prefix { get; set; }
+        public int Count { get; set; }
     }
 }

@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace _5NetSynchroDataCentral
+{
+    [Table(Name = "TabelaPrecoProduto")]
+    public partial class TabelaPrecoProduto
+    {
+        [Column(IsPrimaryKey = true)] public int tpp_Codigo { get; set; }
+        [Column] public decimal tpp_Preco { get; set; }
+    }
+}
