@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "Categoria")]
     public partial class Categoria
     {
+        [Column(IsPrimaryKey = true)] public int cat_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "CedulaMoeda")]
     public partial class CedulaMoeda
     {
+        [Column(IsPrimaryKey = true)] public int ced_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ClienteEscolaridade")]
     public partial class ClienteEscolaridade
     {
+        [Column(IsPrimaryKey = true)] public int ces_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ClienteFormaConhecimento")]
     public partial class ClienteFormaConhecimento
     {
+        [Column(IsPrimaryKey = true)] public int cfc_Codigo { get; set; }
     }
 }

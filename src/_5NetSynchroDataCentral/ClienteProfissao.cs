@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ClienteProfissao")]
     public partial class ClienteProfissao
     {
+        [Column(IsPrimaryKey = true)] public int cpr_Codigo { get; set; }
     }
 }

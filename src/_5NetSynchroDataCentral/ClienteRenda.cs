@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ClienteRenda")]
     public partial class ClienteRenda
     {
+        [Column(IsPrimaryKey = true)] public int cre_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ClienteTitulo")]
     public partial class ClienteTitulo
     {
+        [Column(IsPrimaryKey = true)] public int cti_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "Conta")]
     public partial class Conta
     {
+        [Column(IsPrimaryKey = true)] public int con_Codigo { get; set; }
     }
 }

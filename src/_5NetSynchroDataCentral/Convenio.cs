@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "Convenio")]
     public partial class Convenio
     {
+        [Column(IsPrimaryKey = true)] public int cnv_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "DataPrevistaEntrega")]
     public partial class DataPrevistaEntrega
     {
+        [Column(IsPrimaryKey = true)] public int dpe_Codigo { get; set; }
     }
 }

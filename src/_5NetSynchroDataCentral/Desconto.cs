@@ -8,5 +8,7 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "Desconto")]
     public partial class Desconto
     {
+        [Column(IsPrimaryKey = true)] public int des_Codigo { get; set; }
+        [Column] public bool des_Ativo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "FormaPagamento")]
     public partial class FormaPagamento
     {
+        [Column(IsPrimaryKey = true)] public int fpg_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "GrupoObservacaoDefeito")]
     public partial class GrupoObservacaoDefeito
     {
+        [Column(IsPrimaryKey = true)] public int god_Codigo { get; set; }
     }
 }

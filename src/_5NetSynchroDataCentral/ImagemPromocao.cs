@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ImagemPromocao")]
     public partial class ImagemPromocao
     {
+        [Column(IsPrimaryKey = true)] public int ipr_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "Indicador")]
     public partial class Indicador
     {
+        [Column(IsPrimaryKey = true)] public int ind_Codigo { get; set; }
     }
 }

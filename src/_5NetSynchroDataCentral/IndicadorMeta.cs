@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "IndicadorMeta")]
     public partial class IndicadorMeta
     {
+        [Column(IsPrimaryKey = true)] public int inm_Codigo { get; set; }
     }
 }

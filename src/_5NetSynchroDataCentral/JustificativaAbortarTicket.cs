@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "JustificativaAbortarTicket")]
     public partial class JustificativaAbortarTicket
     {
+        [Column(IsPrimaryKey = true)] public int jat_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "JustificativaAlteracaoFormaPagamento")]
     public partial class JustificativaAlteracaoFormaPagamento
     {
+        [Column(IsPrimaryKey = true)] public int jaf_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "JustificativaAnulacao")]
     public partial class JustificativaAnulacao
     {
+        [Column(IsPrimaryKey = true)] public int jan_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "JustificativaDesconto")]
     public partial class JustificativaDesconto
     {
+        [Column(IsPrimaryKey = true)] public int jde_Codigo { get; set; }
     }
 }

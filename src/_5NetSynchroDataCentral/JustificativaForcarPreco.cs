@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "JustificativaForcarPreco")]
     public partial class JustificativaForcarPreco
     {
+        [Column(IsPrimaryKey = true)] public int jfp_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "JustificativaIndenizacao")]
     public partial class JustificativaIndenizacao
     {
+        [Column(IsPrimaryKey = true)] public int jin_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "JustificativaRetrabalho")]
     public partial class JustificativaRetrabalho
     {
+        [Column(IsPrimaryKey = true)] public int jre_Codigo { get; set; }
     }
 }

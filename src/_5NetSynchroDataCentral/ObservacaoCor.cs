@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ObservacaoCor")]
     public partial class ObservacaoCor
     {
+        [Column(IsPrimaryKey = true)] public int oco_Codigo { get; set; }
     }
 }

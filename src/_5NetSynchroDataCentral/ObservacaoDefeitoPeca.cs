@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ObservacaoDefeitoPeca")]
     public partial class ObservacaoDefeitoPeca
     {
+        [Column(IsPrimaryKey = true)] public int odp_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ObservacaoDefeitoPecaFamilia")]
     public partial class ObservacaoDefeitoPecaFamilia
     {
+        [Column(IsPrimaryKey = true)] public int odf_Codigo { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace _5NetSynchroDataCentral
 {
     public partial class ObservacaoDefeitoUpdated
     {
+        public int ode_Codigo { get; set; }
     }
 }

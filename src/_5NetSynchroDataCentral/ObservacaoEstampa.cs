@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ObservacaoEstampa")]
     public partial class ObservacaoEstampa
     {
+        [Column(IsPrimaryKey = true)] public int oes_Codigo { get; set; }
     }
 }

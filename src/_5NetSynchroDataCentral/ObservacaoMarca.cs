@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ObservacaoMarca")]
     public partial class ObservacaoMarca
     {
+        [Column(IsPrimaryKey = true)] public int oma_Codigo { get; set; }
     }
 }

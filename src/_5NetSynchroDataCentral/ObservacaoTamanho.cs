@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ObservacaoTamanho")]
     public partial class ObservacaoTamanho
     {
+        [Column(IsPrimaryKey = true)] public int ota_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "OperadorFuncao")]
     public partial class OperadorFuncao
     {
+        [Column(IsPrimaryKey = true)] public int opf_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "OperadorMotivoSaida")]
     public partial class OperadorMotivoSaida
     {
+        [Column(IsPrimaryKey = true)] public int oms_Codigo { get; set; }
     }
 }

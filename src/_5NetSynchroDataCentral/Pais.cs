@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "Pais")]
     public partial class Pais
     {
+        [Column(IsPrimaryKey = true)] public int pai_Codigo { get; set; }
     }
 }

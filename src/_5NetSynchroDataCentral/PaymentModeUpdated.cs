@@ -7,5 +7,6 @@ namespace _5NetSynchroDataCentral
 {
     public partial class PaymentModeUpdated
     {
+        public int fpg_Codigo { get; set; }
     }
 }

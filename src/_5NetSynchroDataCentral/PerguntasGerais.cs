@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "PerguntasGerais")]
     public partial class PerguntasGerais
     {
+        [Column(IsPrimaryKey = true)] public int pge_Codigo { get; set; }
     }
 }

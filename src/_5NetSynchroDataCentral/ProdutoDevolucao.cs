@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "ProdutoDevolucao")]
     public partial class ProdutoDevolucao
     {
+        [Column(IsPrimaryKey = true)] public int pdv_Codigo { get; set; }
     }
 }

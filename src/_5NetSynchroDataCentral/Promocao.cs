@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "Promocao")]
     public partial class Promocao
     {
+        [Column(IsPrimaryKey = true)] public int prm_Codigo { get; set; }
     }
 }

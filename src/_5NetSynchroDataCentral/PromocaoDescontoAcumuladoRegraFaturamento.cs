@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "PromocaoDescontoAcumuladoRegraFaturamento")]
     public partial class PromocaoDescontoAcumuladoRegraFaturamento
     {
+        [Column(IsPrimaryKey = true)] public int pda_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "PromocaoFormaPagamento")]
     public partial class PromocaoFormaPagamento
     {
+        [Column(IsPrimaryKey = true)] public int pfp_Codigo { get; set; }
     }
 }

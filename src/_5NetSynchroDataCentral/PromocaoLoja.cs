@@ -8,5 +8,8 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "PromocaoLoja")]
     public partial class PromocaoLoja
     {
+        [Column(IsPrimaryKey = true)] public int plj_CodigoPromocao { get; set; }
+        [Column(IsPrimaryKey = true)] public int plj_CodigoLoja { get; set; }
+        [Column] public bool plj_Ativo { get; set; }
     }
 }

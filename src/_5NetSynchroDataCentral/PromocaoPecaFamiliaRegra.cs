@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "PromocaoPecaFamiliaRegra")]
     public partial class PromocaoPecaFamiliaRegra
     {
+        [Column(IsPrimaryKey = true)] public int ppf_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "PromocaoPecaServicoBeneficio")]
     public partial class PromocaoPecaServicoBeneficio
     {
+        [Column(IsPrimaryKey = true)] public int psb_Codigo { get; set; }
     }
 }

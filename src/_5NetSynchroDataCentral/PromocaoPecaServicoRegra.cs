@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "PromocaoPecaServicoRegra")]
     public partial class PromocaoPecaServicoRegra
     {
+        [Column(IsPrimaryKey = true)] public int psr_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "PromocaoRanking")]
     public partial class PromocaoRanking
     {
+        [Column(IsPrimaryKey = true)] public int prk_Codigo { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "PromocaoServicoGrupoRegra")]
     public partial class PromocaoServicoGrupoRegra
     {
+        [Column(IsPrimaryKey = true)] public int pgs_Codigo { get; set; }
     }
 }

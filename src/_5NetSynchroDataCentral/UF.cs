@@ -8,5 +8,6 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "UF")]
     public partial class UF
     {
+        [Column(IsPrimaryKey = true)] public int uf_Codigo { get; set; }
     }
 }
