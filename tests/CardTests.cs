@@ -188,7 +188,7 @@ namespace WcfSynchro.Tests
             };
             Assert.All(service.Call(service.SignIn(102), s => s.Up_HeaderSubcriptionsByshop(headers, 102, null)), h => Assert.Equal(102, h.sus_CodigoLoja));
 
-            ServiceFixture.Exec(ServiceFixture.Central, "INSERT INTO \"SincronizacaoLoja\" (\"sil_CodigoLoja\", \"sil_Prefixo\", \"sil_Chave\") VALUES (101, 'tpp', '5201'), (101, 'tpp', '5203'), (101, 'sus', '102/5202'), (102, 'tpp', '5202')");
+            ServiceFixture.Exec(ServiceFixture.Central, "INSERT INTO \"SincronizacaoLoja\" (\"sil_CodigoLoja\", \"sil_Prefixo\", \"sil_CodigoRegistro\") VALUES (101, 'tpp', '5201'), (101, 'tpp', '5203'), (101, 'sus', '102/5202'), (102, 'tpp', '5202')");
             var packages = service.Call(token, s => s.Down_GetSynchroDownPacote(101, null)).Where(p => p.tpp_Codigo > 5200).ToList();
             Assert.Equal(new[] { "P5201", "P5203" }, packages.Select(p => p.tpp_Descricao));
             Assert.Equal(new[] { 5201, 5203 }, service.Call(token, s => s.Down_GetSubcriptionsUpdated(101)).Select(p => p.Subcription.tpp_Codigo).Where(c => c > 5200));
@@ -197,8 +197,8 @@ namespace WcfSynchro.Tests
 
             var keys = packages.Select(p => p.sil_Codigo).Concat(subscriptions.Select(u => u.sil_Codigo)).ToList();
             Assert.True(service.Call(token, s => s.Up_DeleteSincronizacaoLojaByKey(101, keys, null)));
-            Assert.Equal(0L, One("SELECT count(*) FROM \"SincronizacaoLoja\" WHERE \"sil_CodigoLoja\" = 101 AND \"sil_Chave\" IN ('5201', '5203', '102/5202')"));
-            Assert.Equal(1L, One("SELECT count(*) FROM \"SincronizacaoLoja\" WHERE \"sil_CodigoLoja\" = 102 AND \"sil_Chave\" = '5202'"));
+            Assert.Equal(0L, One("SELECT count(*) FROM \"SincronizacaoLoja\" WHERE \"sil_CodigoLoja\" = 101 AND \"sil_CodigoRegistro\" IN ('5201', '5203', '102/5202')"));
+            Assert.Equal(1L, One("SELECT count(*) FROM \"SincronizacaoLoja\" WHERE \"sil_CodigoLoja\" = 102 AND \"sil_CodigoRegistro\" = '5202'"));
         }
     }
 }

@@ -43,3 +43,11 @@ CREATE TABLE "B2BCliente" (
     "bcl_UnidadeManutencaoYN" integer NOT NULL DEFAULT 0,
     "bcl_UniformeControle" char(1) NOT NULL DEFAULT '0'
 );
+
+-- Download queue: the rows that a shop has to take down, by the prefix of their table and their code
+CREATE TABLE "SincronizacaoLoja" (
+    "sil_Codigo" bigserial PRIMARY KEY,
+    "sil_CodigoLoja" integer NOT NULL DEFAULT 0,
+    "sil_Prefixo" text,
+    "sil_CodigoRegistro" text
+);

@@ -100,15 +100,7 @@ CREATE TABLE "SubscriptionsSynchro" (
     PRIMARY KEY ("sus_CodigoLoja", "sus_Codigo")
 );
 
--- Rows queued for a shop to take down: sil_Prefixo names the table ('tpp' packages,
--- 'sus' subscriptions), sil_Chave the row's key ('shop/code' for subscriptions)
-CREATE TABLE "SincronizacaoLoja" (
-    "sil_Codigo" bigserial PRIMARY KEY,
-    "sil_CodigoLoja" integer NOT NULL,
-    "sil_Prefixo" text,
-    "sil_Chave" text
-);
-
+-- Packages ('tpp') and subscriptions ('sus', key 'shop/code') come down through the queue SincronizacaoLoja
 CREATE FUNCTION "pWS_Synchro_NewCarte"(p_codeshop integer, p_datelastsynchro timestamp, p_variablehour integer, p_codemarque integer)
 RETURNS TABLE ("ccl_NumeroCartao" text, "ccl_IDCliente" text, "ccl_CodigoLoja" integer, "ccl_CodigoMarca" integer, "ccl_Saldo" numeric, "ccl_DataInclusao" timestamp)
 LANGUAGE sql AS $$
@@ -156,7 +148,7 @@ CREATE FUNCTION "pWS_SynchroDown_Pacote"(p_codeshop integer)
 RETURNS TABLE ("sil_Codigo" bigint, "tpp_Codigo" integer, "tpp_Descricao" text)
 LANGUAGE sql AS $$
     SELECT s."sil_Codigo", p."tpp_Codigo", p."tpp_Descricao"
-    FROM "SincronizacaoLoja" s JOIN "TabelaPrecoServicoPacote" p ON s."sil_Chave" = p."tpp_Codigo"::text
+    FROM "SincronizacaoLoja" s JOIN "TabelaPrecoServicoPacote" p ON s."sil_CodigoRegistro" = p."tpp_Codigo"::text
     WHERE s."sil_CodigoLoja" = p_codeshop AND s."sil_Prefixo" = 'tpp'
     ORDER BY s."sil_Codigo"
 $$;
@@ -165,7 +157,7 @@ CREATE FUNCTION "pWS_SynchroDown_Subscriptions"(p_codeshop integer)
 RETURNS TABLE ("sil_Codigo" bigint, "sus_CodigoLoja" integer, "sus_Codigo" integer, "sus_CodigoPacote" integer, "sus_NumeroCartao" text, "sus_DataInclusao" timestamp)
 LANGUAGE sql AS $$
     SELECT s."sil_Codigo", u."sus_CodigoLoja", u."sus_Codigo", u."sus_CodigoPacote", u."sus_NumeroCartao", u."sus_DataInclusao"
-    FROM "SincronizacaoLoja" s JOIN "SubscriptionsSynchro" u ON s."sil_Chave" = u."sus_CodigoLoja"::text || '/' || u."sus_Codigo"::text
+    FROM "SincronizacaoLoja" s JOIN "SubscriptionsSynchro" u ON s."sil_CodigoRegistro" = u."sus_CodigoLoja"::text || '/' || u."sus_Codigo"::text
     WHERE s."sil_CodigoLoja" = p_codeshop AND s."sil_Prefixo" = 'sus'
     ORDER BY s."sil_Codigo"
 $$;

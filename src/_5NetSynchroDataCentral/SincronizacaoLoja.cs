@@ -11,6 +11,6 @@ namespace _5NetSynchroDataCentral
         [Column(IsPrimaryKey = true, IsDbGenerated = true)] public long sil_Codigo { get; set; }
         [Column] public int sil_CodigoLoja { get; set; }
         [Column] public string sil_Prefixo { get; set; }
-        [Column] public string sil_Chave { get; set; }
+        [Column] public string sil_CodigoRegistro { get; set; }
     }
 }

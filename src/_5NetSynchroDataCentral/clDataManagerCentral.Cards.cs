@@ -97,7 +97,7 @@ namespace _5NetSynchroDataCentral
             {
                 using (DataCentralDataContext db = new DataCentralDataContext(connexion))
                 {
-                    List<int> l_codes = db.GetTable<SincronizacaoLoja>().Where(s => s.sil_CodigoLoja == p_codeShop && s.sil_Prefixo == "tpp").Select(s => s.sil_Chave).ToList().Select(int.Parse).ToList();
+                    List<int> l_codes = db.GetTable<SincronizacaoLoja>().Where(s => s.sil_CodigoLoja == p_codeShop && s.sil_Prefixo == "tpp").Select(s => s.sil_CodigoRegistro).ToList().Select(int.Parse).ToList();
                     List<TabelaPrecoServicoPacote> l_packages = db.TabelaPrecoServicoPacote.Where(p => l_codes.Contains(p.tpp_Codigo)).OrderBy(p => p.tpp_Codigo).ToList();
                     return WithItems(l_packages, p_codeShop);
                 }
