@@ -39,20 +39,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<B2BClaim> GetB2BClaim(int p_CodeShop, NTLog p_log)
         {
-            try
-            {
-                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
-                {
-                    List<B2BClaim> l_claims = db.B2BClaim.Where(c => c.Cla_ShopCode == p_CodeShop).OrderBy(c => c.Cla_Id).ToList();
-                    log.Info("GetB2BClaim: " + l_claims.Count + " claims for shop " + p_CodeShop);
-                    return l_claims;
-                }
-            }
-            catch (Exception ex)
-            {
-                log.TraceException(ex);
-                return null;
-            }
+            return Read(db => db.B2BClaim.Where(c => c.Cla_ShopCode == p_CodeShop).OrderBy(c => c.Cla_Id).ToList());
         }
 
         /// <summary>
@@ -60,20 +47,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<B2BClaimArticleCategory> GetB2BClaimArticleCategory(long ID, NTLog p_log)
         {
-            try
-            {
-                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
-                {
-                    List<B2BClaimArticleCategory> l_categories = db.B2BClaimArticleCategory.Where(c => c.Clc_ClaimId == ID).OrderBy(c => c.Clc_ArticleCategoryId).ToList();
-                    log.Info("GetB2BClaimArticleCategory: " + l_categories.Count + " categories for claim " + ID);
-                    return l_categories;
-                }
-            }
-            catch (Exception ex)
-            {
-                log.TraceException(ex);
-                return null;
-            }
+            return Read(db => db.B2BClaimArticleCategory.Where(c => c.Clc_ClaimId == ID).OrderBy(c => c.Clc_ArticleCategoryId).ToList());
         }
 
         /// <summary>
@@ -147,20 +121,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<B2BUniforme> getB2BUniforme(int p_CodeShop, List<string> p_CodigoBarras, NTLog p_log)
         {
-            try
-            {
-                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
-                {
-                    List<B2BUniforme> l_uniforms = db.B2BUniforme.Where(u => p_CodigoBarras.Contains(u.bun_CodigoBarras)).OrderBy(u => u.bun_Codigo).ToList();
-                    log.Info("getB2BUniforme: " + l_uniforms.Count + " uniforms for shop " + p_CodeShop);
-                    return l_uniforms;
-                }
-            }
-            catch (Exception ex)
-            {
-                log.TraceException(ex);
-                return null;
-            }
+            return Read(db => db.B2BUniforme.Where(u => p_CodigoBarras.Contains(u.bun_CodigoBarras)).OrderBy(u => u.bun_Codigo).ToList());
         }
 
         /// <summary>
@@ -168,20 +129,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<B2BUniforme> getB2BUniformeByCodeBFU(int p_CodeShop, int p_CodigoBFU, NTLog p_log)
         {
-            try
-            {
-                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
-                {
-                    List<B2BUniforme> l_uniforms = db.B2BUniforme.Where(u => u.bun_CodigoFuncionario == p_CodigoBFU).OrderBy(u => u.bun_Codigo).ToList();
-                    log.Info("getB2BUniformeByCodeBFU: " + l_uniforms.Count + " uniforms for employee " + p_CodigoBFU);
-                    return l_uniforms;
-                }
-            }
-            catch (Exception ex)
-            {
-                log.TraceException(ex);
-                return null;
-            }
+            return Read(db => db.B2BUniforme.Where(u => u.bun_CodigoFuncionario == p_CodigoBFU).OrderBy(u => u.bun_Codigo).ToList());
         }
 
         /// <summary>
@@ -299,20 +247,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<Orders> GetOrders(int p_CodeShop, NTLog p_log)
         {
-            try
-            {
-                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
-                {
-                    List<Orders> l_orders = db.Orders.Where(o => o.ShopCode == p_CodeShop).OrderBy(o => o.ID).ToList();
-                    log.Info("GetOrders: " + l_orders.Count + " orders for shop " + p_CodeShop);
-                    return l_orders;
-                }
-            }
-            catch (Exception ex)
-            {
-                log.TraceException(ex);
-                return null;
-            }
+            return Read(db => db.Orders.Where(o => o.ShopCode == p_CodeShop).OrderBy(o => o.ID).ToList());
         }
 
         /// <summary>
@@ -341,20 +276,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<OrdersDetails> GetOrdersDetails(int ID, NTLog p_log)
         {
-            try
-            {
-                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
-                {
-                    List<OrdersDetails> l_details = db.OrdersDetails.Where(d => d.OrderID == ID).OrderBy(d => d.ID).ToList();
-                    log.Info("GetOrdersDetails: " + l_details.Count + " details for order " + ID);
-                    return l_details;
-                }
-            }
-            catch (Exception ex)
-            {
-                log.TraceException(ex);
-                return null;
-            }
+            return Read(db => db.OrdersDetails.Where(d => d.OrderID == ID).OrderBy(d => d.ID).ToList());
         }
 
         /// <summary>

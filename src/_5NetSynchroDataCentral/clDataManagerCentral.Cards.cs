@@ -41,20 +41,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<TabelaPrecoServicoPacoteLoja> getSubcriptionsToDelete(int p_CodeShop, NTLog p_log)
         {
-            try
-            {
-                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
-                {
-                    List<TabelaPrecoServicoPacoteLoja> l_rows = db.TabelaPrecoServicoPacoteLoja.Where(l => l.tpl_CodigoLoja == p_CodeShop && l.tpl_Excluido == "S").ToList();
-                    log.Info(l_rows.Count + " subscriptions to delete for shop " + p_CodeShop);
-                    return l_rows;
-                }
-            }
-            catch (Exception ex)
-            {
-                log.TraceException(ex);
-                return null;
-            }
+            return Read(db => db.TabelaPrecoServicoPacoteLoja.Where(l => l.tpl_CodigoLoja == p_CodeShop && l.tpl_Excluido == "S").ToList());
         }
 
         /// <summary>
@@ -177,20 +164,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         private List<T> Procedure<T>(Func<DataCentralDataContext, IEnumerable<T>> p_call)
         {
-            try
-            {
-                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
-                {
-                    List<T> l_rows = p_call(db).ToList();
-                    log.Info(l_rows.Count + " rows from " + typeof(T).Name);
-                    return l_rows;
-                }
-            }
-            catch (Exception ex)
-            {
-                log.TraceException(ex);
-                return null;
-            }
+            return Read(db => p_call(db).ToList());
         }
 
         /// <summary>
@@ -225,20 +199,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<CartaoCliente> GetUpdatedCarteByShop(int p_CodeShop, DateTime p_datelastSynchro, NTLog p_log)
         {
-            try
-            {
-                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
-                {
-                    List<CartaoCliente> l_cards = db.CartaoCliente.Where(c => c.ccl_DataUltimaAlteracao > p_datelastSynchro && c.ccl_CodigoLojaAlteracao != p_CodeShop).OrderBy(c => c.ccl_DataUltimaAlteracao).ToList();
-                    log.Info(l_cards.Count + " cards changed by other shops than " + p_CodeShop);
-                    return l_cards;
-                }
-            }
-            catch (Exception ex)
-            {
-                log.TraceException(ex);
-                return null;
-            }
+            return Read(db => db.CartaoCliente.Where(c => c.ccl_DataUltimaAlteracao > p_datelastSynchro && c.ccl_CodigoLojaAlteracao != p_CodeShop).OrderBy(c => c.ccl_DataUltimaAlteracao).ToList());
         }
 
         /// <summary>

@@ -308,27 +308,6 @@ namespace _5NetSynchroDataCentral
         }
 
         /// <summary>
-        /// Runs p_query on a new context, logs the row count; null on error
-        /// </summary>
-        private List<T> Read<T>(Func<DataCentralDataContext, List<T>> p_query)
-        {
-            try
-            {
-                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
-                {
-                    List<T> l_rows = p_query(db);
-                    log.Info(l_rows.Count + " " + typeof(T).Name + " rows read");
-                    return l_rows;
-                }
-            }
-            catch (Exception ex)
-            {
-                log.TraceException(ex);
-                return null;
-            }
-        }
-
-        /// <summary>
         /// The rows copied by name onto the result type that the shops take down (null stays null)
         /// </summary>
         private static List<TOut> Copy<TIn, TOut>(List<TIn> p_rows) where TOut : new()

@@ -13,20 +13,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<TicketPressing> GetTicketPressing(int p_CodeShop, NTLog p_log)
         {
-            try
-            {
-                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
-                {
-                    List<TicketPressing> l_rows = db.TicketPressing.Where(t => t.tpg_CodigoLoja == p_CodeShop).OrderBy(t => t.tpg_Codigo).ToList();
-                    p_log.Info(l_rows.Count + " TicketPressing of shop " + p_CodeShop);
-                    return l_rows;
-                }
-            }
-            catch (Exception ex)
-            {
-                p_log.TraceException(ex);
-                return null;
-            }
+            return Read(db => db.TicketPressing.Where(t => t.tpg_CodigoLoja == p_CodeShop).OrderBy(t => t.tpg_Codigo).ToList());
         }
 
         /// <summary>

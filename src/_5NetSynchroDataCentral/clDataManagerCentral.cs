@@ -138,6 +138,27 @@ namespace _5NetSynchroDataCentral
         }
 
         /// <summary>
+        /// Runs p_query on a new context, logs the row count; null on error
+        /// </summary>
+        private List<T> Read<T>(Func<DataCentralDataContext, List<T>> p_query)
+        {
+            try
+            {
+                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
+                {
+                    List<T> l_rows = p_query(db);
+                    log.Info(l_rows.Count + " " + typeof(T).Name + " rows read");
+                    return l_rows;
+                }
+            }
+            catch (Exception ex)
+            {
+                log.TraceException(ex);
+                return null;
+            }
+        }
+
+        /// <summary>
         /// The columns that an upload in the given mode changes on a row already stored
         /// </summary>
         private static bool Updates(string p_mode, string p_column)
