@@ -81,7 +81,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<LogActionOptIn> getLogActionOptIn(int p_CodeShop, NTLog p_log)
         {
-            return ShopRows<LogActionOptIn>(db => db.LogActionOptIn.Where(l => l.lao_CodigoLoja == p_CodeShop).OrderBy(l => l.lao_Codigo).ToList());
+            return Read(db => db.LogActionOptIn.Where(l => l.lao_CodigoLoja == p_CodeShop).OrderBy(l => l.lao_Codigo).ToList());
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<ClientMKT> GetClientMKT(int p_codeShop, NTLog p_log)
         {
-            return ShopRows<ClientMKT>(db => db.ClientMKT.Where(c => c.cmk_CodigoLoja == p_codeShop).OrderBy(c => c.cmk_CodigoCliente).ToList());
+            return Read(db => db.ClientMKT.Where(c => c.cmk_CodigoLoja == p_codeShop).OrderBy(c => c.cmk_CodigoCliente).ToList());
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<Cliente> GetClienteByDataUltimaAlteracaoCentral(DateTime DataUltimaAlteracaoCentral, NTLog p_log)
         {
-            return ShopRows<Cliente>(db => db.Cliente.Where(c => c.cli_DataUltimaAlteracaoCentral >= DataUltimaAlteracaoCentral).OrderBy(c => c.cli_DataUltimaAlteracaoCentral).ToList());
+            return Read(db => db.Cliente.Where(c => c.cli_DataUltimaAlteracaoCentral >= DataUltimaAlteracaoCentral).OrderBy(c => c.cli_DataUltimaAlteracaoCentral).ToList());
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<Cliente> GetClienteByDataUltimaAlteracaoCentralByCodeShop(int p_CodeShop, DateTime DataUltimaAlteracaoCentral, NTLog p_log)
         {
-            return ShopRows<Cliente>(db => db.Cliente.Where(c => c.cli_CodigoLoja == p_CodeShop && c.cli_DataUltimaAlteracaoCentral >= DataUltimaAlteracaoCentral).OrderBy(c => c.cli_DataUltimaAlteracaoCentral).ToList());
+            return Read(db => db.Cliente.Where(c => c.cli_CodigoLoja == p_CodeShop && c.cli_DataUltimaAlteracaoCentral >= DataUltimaAlteracaoCentral).OrderBy(c => c.cli_DataUltimaAlteracaoCentral).ToList());
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<Customizacao> getCustomizacao(NTLog p_log, int p_codeShop)
         {
-            return ShopRows<Customizacao>(db => db.Customizacao.Where(c => c.cst_CodigoLoja == p_codeShop).OrderBy(c => c.cst_Campo).ToList());
+            return Read(db => db.Customizacao.Where(c => c.cst_CodigoLoja == p_codeShop).OrderBy(c => c.cst_Campo).ToList());
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<OperadorLoja_Local> getOperadorLoja_Local(int p_codeShop, NTLog p_log)
         {
-            return ShopRows<OperadorLoja_Local>(db => db.OperadorLoja_Local.Where(o => o.oll_CodigoLoja == p_codeShop).OrderBy(o => o.oll_CodigoOperador).ToList());
+            return Read(db => db.OperadorLoja_Local.Where(o => o.oll_CodigoLoja == p_codeShop).OrderBy(o => o.oll_CodigoOperador).ToList());
         }
 
         /// <summary>
@@ -247,27 +247,6 @@ namespace _5NetSynchroDataCentral
         public List<LoginLocal> Up_LoginLocal(IList<LoginLocal> p_table, NTLog p_log)
         {
             return p_table == null ? null : Up_InsertUpdateGenericTable<LoginLocal>(p_table.Cast<object>().ToList(), null);
-        }
-
-        /// <summary>
-        /// Runs a read on a new context, logs the count; null on error
-        /// </summary>
-        private List<T> ShopRows<T>(Func<DataCentralDataContext, List<T>> p_query)
-        {
-            try
-            {
-                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
-                {
-                    List<T> l_rows = p_query(db);
-                    log.Info(l_rows.Count + " " + typeof(T).Name + " read");
-                    return l_rows;
-                }
-            }
-            catch (Exception ex)
-            {
-                log.TraceException(ex);
-                return null;
-            }
         }
     }
 }

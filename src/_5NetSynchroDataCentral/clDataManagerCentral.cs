@@ -52,16 +52,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<TB_ScriptSQL> getScriptList(int p_CodeShop, int p_CountryCode)
         {
-            try
-            {
-                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
-                    return db.TB_ScriptSQL.Where(s => s.scr_CodigoLoja == p_CodeShop && s.scr_CodigoPais == p_CountryCode).OrderBy(s => s.scr_Codigo).ToList();
-            }
-            catch (Exception ex)
-            {
-                log.TraceException(ex);
-                return null;
-            }
+            return Read(db => db.TB_ScriptSQL.Where(s => s.scr_CodigoLoja == p_CodeShop && s.scr_CodigoPais == p_CountryCode).OrderBy(s => s.scr_Codigo).ToList());
         }
 
         /// <summary>
@@ -69,16 +60,7 @@ namespace _5NetSynchroDataCentral
         /// </summary>
         public List<TB_TicketToSynchro> getTicketListFromTbSynchro(int p_CodeShop, int p_CountryCode)
         {
-            try
-            {
-                using (DataCentralDataContext db = new DataCentralDataContext(connexion))
-                    return db.TB_TicketToSynchro.Where(t => t.tts_CodigoLoja == p_CodeShop && t.tts_CodigoPais == p_CountryCode).OrderBy(t => t.tts_Codigo).ToList();
-            }
-            catch (Exception ex)
-            {
-                log.TraceException(ex);
-                return null;
-            }
+            return Read(db => db.TB_TicketToSynchro.Where(t => t.tts_CodigoLoja == p_CodeShop && t.tts_CodigoPais == p_CountryCode).OrderBy(t => t.tts_Codigo).ToList());
         }
 
         /// <summary>
