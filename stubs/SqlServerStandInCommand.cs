@@ -150,19 +150,24 @@ namespace SqlServerStandIn
 
         private static bool IsNull(object p_value) { return p_value == null || p_value is DBNull; }
 
-        // Values as SQL Server would take them: no sizes (Npgsql would cut strings), char as text,
+        // Values as SQL Server would take them: no sizes (Npgsql would cut strings), char as text
+        // (the char '\0', which PostgreSQL cannot store, as ''; a char typed as char(1), so that it
+        // compares as SQL Server's does, '' equal to ' '),
         // bit as 0/1 (bit columns are smallint in PostgreSQL), datetime without time zone,
         // and NULLs typed from the SqlDbType that LINQ to SQL gave.
         private static void Adapt(NpgsqlParameter p_parameter)
         {
             p_parameter.Size = 0;
             object l_value = p_parameter.Value;
-            if (l_value is char) p_parameter.Value = l_value.ToString();
+            if ('\0'.Equals(l_value) || "\0".Equals(l_value)) p_parameter.Value = "";
+            else if (l_value is char) p_parameter.Value = l_value.ToString();
             else if (l_value is bool) p_parameter.Value = (bool)l_value ? 1 : 0;
             else if (l_value is DateTime) p_parameter.Value = DateTime.SpecifyKind((DateTime)l_value, DateTimeKind.Unspecified);
             else if (l_value is DateTimeOffset) p_parameter.Value = ((DateTimeOffset)l_value).ToUniversalTime();
             else if (IsNull(l_value) && p_parameter is SqlServerStandInParameter && ((SqlServerStandInParameter)p_parameter).HasSqlDbType)
                 p_parameter.NpgsqlDbType = NullType(((SqlServerStandInParameter)p_parameter).SqlDbType);
+            if (!IsNull(l_value) && p_parameter is SqlServerStandInParameter && ((SqlServerStandInParameter)p_parameter).SqlDbType == SqlDbType.NChar)
+                p_parameter.NpgsqlDbType = NpgsqlDbType.Char;
         }
 
         private static NpgsqlDbType NullType(SqlDbType p_type)

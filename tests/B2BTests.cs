@@ -60,6 +60,7 @@ namespace WcfSynchro.Tests
         [Fact]
         public void B2B_employees_go_up_and_come_down_for_the_shops_local_customer_and_take_their_washes()
         {
+            Exec("INSERT INTO \"B2BCliente\" (\"bcl_Codigo\", \"bcl_CodigoPais\") VALUES (6010, 34040)");
             Exec("INSERT INTO \"B2BClienteLoja\" VALUES (6010, 101, 6610, LOCALTIMESTAMP)");
             string token = service.SignIn(101);
             var sent = new List<Shop.B2BFuncionario>
@@ -72,9 +73,10 @@ namespace WcfSynchro.Tests
             Assert.Single(service.Call(token, s => s.Up_B2B_WCF(sent.Take(1).ToList())));
             Assert.Equal("Ana Maria", Rows("SELECT \"bfu_Nome\" FROM \"B2BFuncionario\" WHERE \"bfu_Codigo\" = 6001").Single()[0]);
 
-            var employees = service.Call(token, s => s.Down_getB2BFuncionario(101, 6610, 1));
+            var employees = service.Call(token, s => s.Down_getB2BFuncionario(101, 6610, 34040));
             Assert.Equal(new[] { "Ana Maria", "Rui" }, employees.Select(f => f.bfu_Nome));
-            Assert.Empty(service.Call(token, s => s.Down_getB2BFuncionario(102, 6610, 1)));
+            Assert.Empty(service.Call(token, s => s.Down_getB2BFuncionario(102, 6610, 34040)));
+            Assert.Empty(service.Call(token, s => s.Down_getB2BFuncionario(101, 6610, 34041)));
 
             var date = new DateTime(2024, 5, 6, 10, 30, 0);
             Assert.True(service.Call(token, s => s.Up_UpdateB2BFuncionario(101, 6002, 6010, 7, date)));

@@ -188,7 +188,7 @@ namespace WcfSynchro.Tests
             };
             Assert.All(service.Call(service.SignIn(102), s => s.Up_HeaderSubcriptionsByshop(headers, 102, null)), h => Assert.Equal(102, h.sus_CodigoLoja));
 
-            ServiceFixture.Exec(ServiceFixture.Central, "INSERT INTO \"SincronizacaoLoja\" (\"sil_CodigoLoja\", \"sil_Prefixo\", \"sil_CodigoRegistro\") VALUES (101, 'tpp', '5201'), (101, 'tpp', '5203'), (101, 'sus', '102/5202'), (102, 'tpp', '5202')");
+            ServiceFixture.Exec(ServiceFixture.Central, "INSERT INTO \"SincronizacaoLoja\" (\"sil_CodigoLoja\", \"sil_Prefixo\", \"sil_CodigoRegistro\") VALUES (101, 'tpp', '5201'), (101, 'tpp', '5203'), (101, 'tpo', '5202'), (101, 'sus', '102/5202'), (102, 'tpp', '5202')");
             var packages = service.Call(token, s => s.Down_GetSynchroDownPacote(101, null)).Where(p => p.tpp_Codigo > 5200).ToList();
             Assert.Equal(new[] { "P5201", "P5203" }, packages.Select(p => p.tpp_Descricao));
             Assert.Equal(new[] { 5201, 5203 }, service.Call(token, s => s.Down_GetSubcriptionsUpdated(101)).Select(p => p.Subcription.tpp_Codigo).Where(c => c > 5200));

@@ -131,7 +131,7 @@ namespace WcfSynchro.Tests
             Sql("INSERT INTO \"TabelaPrecoProduto\" VALUES (8051, 1.5), (8052, 2)");
             Sql("INSERT INTO \"TabelaPrecoKilo\" VALUES (8051, 3.5), (8052, 4)");
             Sql("INSERT INTO \"TabelaPrecoKit\" VALUES (8051, 5.5), (8052, 6)");
-            foreach (string prefix in new[] { "tps", "tpp", "tpk", "tpt" })
+            foreach (string prefix in new[] { "tps", "tpo", "tpk", "tpt" })
             {
                 Queue(101, prefix, 8051);
                 Queue(102, prefix, 8052);
@@ -139,7 +139,7 @@ namespace WcfSynchro.Tests
             string token = service.SignIn(101);
             Assert.Equal(new[] { "8051:10.5" }, service.Call(token, s => s.getTabelaPrecoServico(101)).Select(p => p.tps_Codigo + ":" + p.tps_Preco.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             Assert.Equal(new[] { 8051, 8052 }, service.Call(token, s => s.Down_getOneTabelaPrecoServico(8050)).Select(p => p.tps_Codigo).OrderBy(c => c));
-            Assert.Equal(new[] { 1.5m }, service.Call(token, s => s.Down_GetProductsPriceList(101)).Select(p => p.tpp_Preco));
+            Assert.Equal(new[] { 1.5m }, service.Call(token, s => s.Down_GetProductsPriceList(101)).Select(p => p.tpo_Preco));
             Assert.Equal(new[] { 3.5m }, service.Call(token, s => s.Down_GetPriceListKilo(101)).Select(p => p.tpk_Preco));
             Assert.Equal(new[] { 5.5m }, service.Call(token, s => s.Down_GetPriceListKit(101)).Select(p => p.tpt_Preco));
         }

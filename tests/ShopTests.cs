@@ -38,6 +38,8 @@ namespace WcfSynchro.Tests
         public void Up_LocalShop_writes_the_sent_fields_and_keeps_the_stored_ones_that_were_not_sent()
         {
             NewShop(4001);
+            Assert.True(service.Call(token, s => s.Up_LocalShop(new clActualizationShopInfos { SQLversion = "sql-15" }, 4001)));   // the flag left at '\0'
+            Assert.Equal("sql-15", Rows("SELECT \"loj_VersaoSQL\" FROM \"Loja\" WHERE \"loj_Codigo\" = 4001").Single()[0]);
             var info = new clActualizationShopInfos { VersionSynchro = "2.1", IsActualVersion = 'S', SQLversion = "sql-16", SoftwareLastVersion = 7, SoftwareLastUpdateDate = new DateTime(2024, 5, 6, 7, 8, 9), EspaceDisk = 12.5, databaseSize = "300MB" };
             Assert.True(service.Call(token, s => s.Up_LocalShop(info, 4001)));
             // empty strings, 0, a whitespace flag and no date are "not sent"; the disk space is always written
@@ -150,7 +152,7 @@ namespace WcfSynchro.Tests
             Assert.Equal(new object[] { new DateTime(2024, 6, 1, 8, 0, 0), new DateTime(2024, 6, 1, 9, 0, 0) }, Rows("SELECT \"oes_DataEntrada\" FROM \"OperadorEntradaSaidaFechamento\" WHERE \"oes_CodigoLoja\" = 4010 ORDER BY \"oes_Codigo\"").Select(r => r[0]));
         }
 
-        private static Cliente Customer(int code, string name, string email = "a@b.c", string country = "PT")
+        private static Cliente Customer(int code, string name, string email = "a@b.c", int? country = 351)
         {
             return new Cliente { cli_CodigoLoja = 4020, cli_Codigo = code, cli_Nome = name, cli_EMail = email, cli_Pais = country };
         }
@@ -164,24 +166,24 @@ namespace WcfSynchro.Tests
         public void Customers_are_inserted_and_updated_with_all_their_columns()
         {
             Assert.Equal(2, service.Call(token, s => s.Up_Client_WCF(new List<Cliente> { Customer(4201, "Ana"), Customer(4202, "Rui") })).Count);
-            Assert.Equal("ES", service.Call(token, s => s.Up_Client_WCF(new List<Cliente> { Customer(4202, "Rui C", "r@c.d", "ES") })).Single().cli_Pais);
-            Assert.Equal(new[] { new object[] { 4201, "Ana", "a@b.c", "PT" }, new object[] { 4202, "Rui C", "r@c.d", "ES" } }, Customers(4201, 4202));
+            Assert.Equal(34, service.Call(token, s => s.Up_Client_WCF(new List<Cliente> { Customer(4202, "Rui C", "r@c.d", 34) })).Single().cli_Pais);
+            Assert.Equal(new[] { new object[] { 4201, "Ana", "a@b.c", 351 }, new object[] { 4202, "Rui C", "r@c.d", 34 } }, Customers(4201, 4202));
         }
 
         [Fact]
         public void New_customers_mode_inserts_the_new_ones_and_leaves_the_stored_ones_as_they_are()
         {
             service.Call(token, s => s.Up_Client_WCF(new List<Cliente> { Customer(4211, "Ana") }));
-            Assert.Equal(2, service.Call(token, s => s.Up_NewCustomers_WCF(new List<Cliente> { Customer(4211, "Changed", "x@y.z", "ES"), Customer(4212, "Rui") })).Count);
-            Assert.Equal(new[] { new object[] { 4211, "Ana", "a@b.c", "PT" }, new object[] { 4212, "Rui", "a@b.c", "PT" } }, Customers(4211, 4212));
+            Assert.Equal(2, service.Call(token, s => s.Up_NewCustomers_WCF(new List<Cliente> { Customer(4211, "Changed", "x@y.z", 34), Customer(4212, "Rui", country: null) })).Count);
+            Assert.Equal(new[] { new object[] { 4211, "Ana", "a@b.c", 351 }, new object[] { 4212, "Rui", "a@b.c", DBNull.Value } }, Customers(4211, 4212));
         }
 
         [Fact]
         public void Clean_way_mode_changes_only_the_name_and_email_of_a_stored_customer()
         {
             service.Call(token, s => s.Up_Client_WCF(new List<Cliente> { Customer(4221, "ana  silva", "ANA@B.C") }));
-            Assert.Equal(2, service.Call(token, s => s.Up_ClienteCleanWay_WCF(new List<Cliente> { Customer(4221, "Ana Silva", "ana@b.c", "ES"), Customer(4222, "Rui", "r@c.d", "FR") })).Count);
-            Assert.Equal(new[] { new object[] { 4221, "Ana Silva", "ana@b.c", "PT" }, new object[] { 4222, "Rui", "r@c.d", "FR" } }, Customers(4221, 4222));
+            Assert.Equal(2, service.Call(token, s => s.Up_ClienteCleanWay_WCF(new List<Cliente> { Customer(4221, "Ana Silva", "ana@b.c", 34), Customer(4222, "Rui", "r@c.d", null) })).Count);
+            Assert.Equal(new[] { new object[] { 4221, "Ana Silva", "ana@b.c", 351 }, new object[] { 4222, "Rui", "r@c.d", DBNull.Value } }, Customers(4221, 4222));
         }
 
         [Fact]

@@ -51,8 +51,8 @@ CREATE TABLE "TabelaPrecoServico" (
 
 -- Product prices
 CREATE TABLE "TabelaPrecoProduto" (
-    "tpp_Codigo" integer PRIMARY KEY,
-    "tpp_Preco" numeric NOT NULL DEFAULT 0
+    "tpo_Codigo" integer PRIMARY KEY,
+    "tpo_Preco" numeric NOT NULL DEFAULT 0
 );
 
 -- Prices by the kilo

@@ -4,7 +4,7 @@ CREATE TABLE "Cliente" (
     "cli_Codigo" integer NOT NULL,
     "cli_Nome" text,
     "cli_EMail" text,
-    "cli_Pais" text,
+    "cli_Pais" integer,
     "cli_DataUltimaAlteracaoCentral" timestamp,
     PRIMARY KEY ("cli_CodigoLoja", "cli_Codigo")
 );

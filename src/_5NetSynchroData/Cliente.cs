@@ -9,7 +9,7 @@ namespace _5NetSynchroData
         public int cli_Codigo { get; set; }
         public string cli_Nome { get; set; }
         public string cli_EMail { get; set; }
-        public string cli_Pais { get; set; }
+        public int? cli_Pais { get; set; }
         public DateTime? cli_DataUltimaAlteracaoCentral { get; set; }
     }
 }

@@ -12,5 +12,6 @@ namespace _5NetSynchroDataCentral
         [Column] public char bcl_FuncionarioControleNumeroLavagens { get; set; }
         [Column] public int bcl_UnidadeManutencaoYN { get; set; }
         [Column] public char bcl_UniformeControle { get; set; }
+        [Column] public int bcl_CodigoPais { get; set; }
     }
 }

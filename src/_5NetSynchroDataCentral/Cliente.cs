@@ -12,7 +12,7 @@ namespace _5NetSynchroDataCentral
         [Column(IsPrimaryKey = true)] public int cli_Codigo { get; set; }
         [Column] public string cli_Nome { get; set; }
         [Column] public string cli_EMail { get; set; }
-        [Column] public string cli_Pais { get; set; }
+        [Column] public int? cli_Pais { get; set; }
         [Column] public DateTime? cli_DataUltimaAlteracaoCentral { get; set; }
     }
 }

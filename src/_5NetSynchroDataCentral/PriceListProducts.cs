@@ -7,7 +7,7 @@ namespace _5NetSynchroDataCentral
 {
     public partial class PriceListProducts
     {
-        public int tpp_Codigo { get; set; }
-        public decimal tpp_Preco { get; set; }
+        public int tpo_Codigo { get; set; }
+        public decimal tpo_Preco { get; set; }
     }
 }

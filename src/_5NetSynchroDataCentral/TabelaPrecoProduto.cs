@@ -8,7 +8,7 @@ namespace _5NetSynchroDataCentral
     [Table(Name = "TabelaPrecoProduto")]
     public partial class TabelaPrecoProduto
     {
-        [Column(IsPrimaryKey = true)] public int tpp_Codigo { get; set; }
-        [Column] public decimal tpp_Preco { get; set; }
+        [Column(IsPrimaryKey = true)] public int tpo_Codigo { get; set; }
+        [Column] public decimal tpo_Preco { get; set; }
     }
 }

@@ -133,7 +133,7 @@ namespace _5NetSynchroDataCentral
         }
 
         /// <summary>
-        /// The employees of the B2B customer that has the local code given in the shop
+        /// The employees of the B2B customer of the country that has the local code given in the shop
         /// </summary>
         public List<B2BFuncionario> GetB2BFuncionario(int p_CodeShop, int codelocal, int country, NTLog p_log)
         {
@@ -142,6 +142,7 @@ namespace _5NetSynchroDataCentral
                 using (DataCentralDataContext db = new DataCentralDataContext(connexion))
                 {
                     List<int> l_customers = db.B2BClienteLoja.Where(l => l.bcl_CodigoLoja == p_CodeShop && l.bcl_CodigoLocal == codelocal).ToList().Select(l => l.bcl_Codigo).ToList();
+                    l_customers = db.B2BCliente.Where(c => l_customers.Contains(c.bcl_Codigo) && c.bcl_CodigoPais == country).Select(c => c.bcl_Codigo).ToList();
                     List<B2BFuncionario> l_employees = db.B2BFuncionario.Where(f => l_customers.Contains(f.bfu_CodigoClienteB2B)).OrderBy(f => f.bfu_Codigo).ToList();
                     log.Info("GetB2BFuncionario: " + l_employees.Count + " employees for local customer " + codelocal + " of shop " + p_CodeShop);
                     return l_employees;
