@@ -472,11 +472,11 @@ namespace WcfSynchro
                     foreach (_5NetSynchroData.CardVerify oneRow in p_table)
                     {
                         _5NetSynchroDataCentral.CardVerify l_cardVerifyLocal = new _5NetSynchroDataCentral.CardVerify();
-                        // One query is run per incoming row, matched on barcode only. The
-                        // existence check looks at the central table alone, not at rows collected
-                        // earlier in this same batch.
+                        // One query is run per incoming row, matched on barcode only. A barcode
+                        // already collected earlier in this same batch is not collected again.
                         _5NetSynchroDataCentral.CardVerify l_cardVerifyCenltrale = db.CardVerify.Where(cv => cv.cvy_CodigoBarras == oneRow.cvy_CodigoBarras).FirstOrDefault();
-                        if (l_cardVerifyCenltrale == null || l_cardVerifyCenltrale.cvy_CodigoBarras == null)
+                        if ((l_cardVerifyCenltrale == null || l_cardVerifyCenltrale.cvy_CodigoBarras == null)
+                            && !l_L_Cardverify_toInsert.Cast<_5NetSynchroDataCentral.CardVerify>().Any(cv => cv.cvy_CodigoBarras == oneRow.cvy_CodigoBarras))
                         {
                             // Only the barcode is copied to the new central row. Any other fields
                             // on the shop row are not carried over.

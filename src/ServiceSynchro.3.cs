@@ -185,7 +185,7 @@ namespace WcfSynchro
                                     var customizing = returnTable.Where(q => q.cst_Campo == "ImpostoSobreServicoPctImpostoVATReduced").FirstOrDefault();
                                     if (customizing != null)
                                     {
-                                        customizing.cst_Conteudo = db.VAT.Where(v => v.vat_IDCountry == icountry && v.vat_IDProvince == shop.loj_ProvinceID.Value && v.vat_IDType == 1).First().vat_Value.ToString() ?? "";
+                                        customizing.cst_Conteudo = db.VAT.Where(v => v.vat_IDCountry == icountry && v.vat_IDProvince == shop.loj_ProvinceID.Value && v.vat_IDType == 1).FirstOrDefault()?.vat_Value.ToString() ?? "";
                                     }
                                 }
 
@@ -194,7 +194,7 @@ namespace WcfSynchro
                                     var customizing = returnTable.Where(q => q.cst_Campo == "ImpostoSobreServicoPctImpostoVATIntermediate").FirstOrDefault();
                                     if (customizing != null)
                                     {
-                                        customizing.cst_Conteudo = db.VAT.Where(v => v.vat_IDCountry == icountry && v.vat_IDProvince == shop.loj_ProvinceID.Value && v.vat_IDType == 2).First().vat_Value.ToString() ?? "";
+                                        customizing.cst_Conteudo = db.VAT.Where(v => v.vat_IDCountry == icountry && v.vat_IDProvince == shop.loj_ProvinceID.Value && v.vat_IDType == 2).FirstOrDefault()?.vat_Value.ToString() ?? "";
                                     }
                                 }
 
@@ -205,11 +205,11 @@ namespace WcfSynchro
                                     var customizingArticle = returnTable.Where(q => q.cst_Campo == "ImpostoSobreProdutoPctImpostoVAT").FirstOrDefault();
                                     if (customizing != null)
                                     {
-                                        customizing.cst_Conteudo = db.VAT.Where(v => v.vat_IDCountry == icountry && v.vat_IDProvince == shop.loj_ProvinceID.Value && v.vat_IDType == 3).First().vat_Value.ToString() ?? "";
+                                        customizing.cst_Conteudo = db.VAT.Where(v => v.vat_IDCountry == icountry && v.vat_IDProvince == shop.loj_ProvinceID.Value && v.vat_IDType == 3).FirstOrDefault()?.vat_Value.ToString() ?? "";
                                     }
                                     if (customizingArticle != null)
                                     {
-                                        customizingArticle.cst_Conteudo = db.VAT.Where(v => v.vat_IDCountry == icountry && v.vat_IDProvince == shop.loj_ProvinceID.Value && v.vat_IDType == 3).First().vat_Value.ToString() ?? "";
+                                        customizingArticle.cst_Conteudo = db.VAT.Where(v => v.vat_IDCountry == icountry && v.vat_IDProvince == shop.loj_ProvinceID.Value && v.vat_IDType == 3).FirstOrDefault()?.vat_Value.ToString() ?? "";
                                     }
                                 }
 

@@ -143,7 +143,7 @@ namespace WcfSynchro
                 // onto the central LogActionOptIn type.
                 List<object> objs4Up = clBusinessLayerWS.Up_genericConvertTables(p_table);
                 List<_5NetSynchroDataCentral.LogActionOptIn> logActionOptInUpdated = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.LogActionOptIn>(objs4Up, null);
-                log.Info("Succesfully updated '" + logActionOptInUpdated.Count.ToString() + "' LogActionOptIn");
+                log.Info("Succesfully updated '" + (logActionOptInUpdated?.Count ?? 0).ToString() + "' LogActionOptIn");
                 if (logActionOptInUpdated != null && logActionOptInUpdated.Count > 0) return logActionOptInUpdated;
                 log.Info("Pas de ligne a insert/update LogActionOptIn.");
                 return null;

@@ -35,7 +35,7 @@ namespace WcfSynchro
                     }
                     else
                     {
-                        log.Fatal("Received: '" + p_Up + "' and none where updated");
+                        log.Fatal("Received: '" + p_Up.Count.ToString() + "' and none where updated");
                         return data;
                     }
                 }

@@ -655,7 +655,7 @@ namespace WcfSynchro
 
                     List<ClienteHistoricoPago> updatedClienHistoricPago = this.C_DataManagerCentral.Up_InsertUpdateGenericTable<ClienteHistoricoPago>(converted_ClientHistoricPago, null);
 
-                    return true;
+                    return updatedClienHistoricPago != null && updatedClienHistoricPago.Count > 0;
                 }
                 catch (Exception exp)
                 {

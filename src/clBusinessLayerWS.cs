@@ -89,12 +89,6 @@ namespace WcfSynchro
                 if (C_DataCentral.up_ExecuteUpdate_Ticket(ticketCentral))
                 {
                     log.Info("Ticket: " + ticketCentral.tck_Numero.ToString() + " remonté en centrale correctement");
-                    // The rows are removed by shop code and ticket number. This happens before the
-                    // B2B block, so an exception thrown while booking the washing units sends the
-                    // method to the catch and returns false. By then the ticket is already stored
-                    // and its rows are gone.
-                    C_DataCentral.DeleteTicketListFromTbSynchro(ticketCentral.tck_CodigoLoja, ticketCentral.tck_Numero);
-
 
                     #region B2B washing units
                     // Movements are booked only for tickets that are tied to a business customer
@@ -189,6 +183,10 @@ namespace WcfSynchro
                         }
                     }
                     #endregion
+                    // The rows are removed by shop code and ticket number. This happens after the
+                    // B2B block, so an exception thrown while booking the washing units sends the
+                    // method to the catch and returns false with the rows kept.
+                    C_DataCentral.DeleteTicketListFromTbSynchro(ticketCentral.tck_CodigoLoja, ticketCentral.tck_Numero);
                     // true is returned once the ticket is stored, whether or not any washing-unit
                     // movement was booked.
                     return true;
@@ -934,9 +932,7 @@ namespace WcfSynchro
                     xtoStore.oll_AcessaPDVNotaCredito = p_SourceRow.ope_AcessaPDVNotaCredito;
                     xtoStore.oll_AcessaPDVReimpressao = p_SourceRow.ope_AcessaPDVReimpressao;
                     if (p_SourceRow.ope_AcessaPDVRelatoriosNaoTemPermissao != null) xtoStore.oll_AcessaPDVRelatoriosNaoTemPermissao = p_SourceRow.ope_AcessaPDVRelatoriosNaoTemPermissao.Value;
-                    // This column is read with .Value and no null check. A null here throws, and
-                    // the catch returns null for the whole list.
-                    xtoStore.oll_AcessaPDVRotinasTEF = p_SourceRow.ope_AcessaPDVRotinasTEF.Value;
+                    if (p_SourceRow.ope_AcessaPDVRotinasTEF != null) xtoStore.oll_AcessaPDVRotinasTEF = p_SourceRow.ope_AcessaPDVRotinasTEF.Value;
                     xtoStore.oll_AcessoAdministracao = p_SourceRow.ope_AcessoAdministracao;
                     xtoStore.oll_AcessoCRM = p_SourceRow.ope_AcessoCRM;
                     xtoStore.oll_AcessoFinanceiro = p_SourceRow.ope_AcessoFinanceiro;

@@ -88,10 +88,11 @@ namespace WcfSynchro.Tests
             ServiceFixture.Exec(ServiceFixture.ShopsCentral, "INSERT INTO \"VATType\" VALUES (1), (2), (3) ON CONFLICT DO NOTHING");
             ServiceFixture.Exec(ServiceFixture.ShopsCentral, "INSERT INTO \"Unidade\" VALUES (4004, 4040)");
             ServiceFixture.Exec(ServiceFixture.ShopsCentral, "INSERT INTO \"VAT\" VALUES (4040, 4004, 1, 5.5), (4040, 4004, 3, 20), (4040, 4005, 1, 9)");
-            Exec("INSERT INTO \"Customizacao\" VALUES (4004, 'ImpostoSobreServicoPctImpostoVATReduced', '0'), (4004, 'ImpostoSobreProdutoPctImpostoVAT', '0'), (4004, 'SMSSenha', 'secret'), (4004, 'Moeda', 'EUR'), (4005, 'Moeda', 'BRL')");
+            Exec("INSERT INTO \"Customizacao\" VALUES (4004, 'ImpostoSobreServicoPctImpostoVATReduced', '0'), (4004, 'ImpostoSobreServicoPctImpostoVATIntermediate', '0'), (4004, 'ImpostoSobreProdutoPctImpostoVAT', '0'), (4004, 'SMSSenha', 'secret'), (4004, 'Moeda', 'EUR'), (4005, 'Moeda', 'BRL')");
 
             var rows = service.Call(token, s => s.Down_GetCustomizacaoByShop(4004)).ToDictionary(c => c.cst_Campo, c => c.cst_Conteudo);
-            Assert.Equal(new[] { "ImpostoSobreProdutoPctImpostoVAT", "ImpostoSobreServicoPctImpostoVATReduced", "Moeda" }, rows.Keys.OrderBy(k => k));
+            Assert.Equal(new[] { "ImpostoSobreProdutoPctImpostoVAT", "ImpostoSobreServicoPctImpostoVATIntermediate", "ImpostoSobreServicoPctImpostoVATReduced", "Moeda" }, rows.Keys.OrderBy(k => k));
+            Assert.Equal("", rows["ImpostoSobreServicoPctImpostoVATIntermediate"]);   // the province has no rate of type 2
             Assert.Equal(5.5000m.ToString(), rows["ImpostoSobreServicoPctImpostoVATReduced"]);
             Assert.Equal(20.0000m.ToString(), rows["ImpostoSobreProdutoPctImpostoVAT"]);
             Assert.Equal("EUR", rows["Moeda"]);
@@ -132,7 +133,7 @@ namespace WcfSynchro.Tests
         [Fact]
         public void Operators_and_their_indicators_and_entries_are_stored_and_the_shop_reads_its_operators()
         {
-            var ops = new List<Operador> { new Operador { ope_CodigoLoja = 4010, ope_Codigo = 1, ope_Nome = "Ana", ope_AcessaPDVRotinasTEF = true }, new Operador { ope_CodigoLoja = 4010, ope_Codigo = 2, ope_Nome = "Rui", ope_AcessaPDVRotinasTEF = false }, new Operador { ope_CodigoLoja = 4011, ope_Codigo = 1, ope_Nome = "Other", ope_AcessaPDVRotinasTEF = false } };
+            var ops = new List<Operador> { new Operador { ope_CodigoLoja = 4010, ope_Codigo = 1, ope_Nome = "Ana", ope_AcessaPDVRotinasTEF = true }, new Operador { ope_CodigoLoja = 4010, ope_Codigo = 2, ope_Nome = "Rui", ope_AcessaPDVRotinasTEF = null }, new Operador { ope_CodigoLoja = 4011, ope_Codigo = 1, ope_Nome = "Other", ope_AcessaPDVRotinasTEF = false } };
             Assert.True(service.Call(token, s => s.Up_LocalOperators_WCF(ops)));
             ops[1].ope_Nome = "Rui Costa";
             Assert.True(service.Call(token, s => s.Up_LocalOperators_WCF(ops.Skip(1).Take(1).ToList())));
@@ -199,6 +200,8 @@ namespace WcfSynchro.Tests
             Assert.True(service.Call(token, s => s.Up_ClientHistoryPago_WCF(paid)));
             paid[1].chp_Valor = 25m;
             Assert.True(service.Call(token, s => s.Up_ClientHistoryPago_WCF(paid.Skip(1).ToList())));
+            var twice = new ClienteHistoricoPago { chp_CodigoLoja = 4030, chp_Codigo = 3, chp_Valor = 30m };
+            Assert.False(service.Call(token, s => s.Up_ClientHistoryPago_WCF(new List<ClienteHistoricoPago> { twice, twice })));   // nothing stored
             Assert.Equal(new object[] { 10m, 25m }, Rows("SELECT \"chp_Valor\" FROM \"ClienteHistoricoPago\" WHERE \"chp_CodigoLoja\" = 4030 ORDER BY \"chp_Codigo\"").Select(r => r[0]));
 
             var comm = new List<LogComunicacaoCliente> { new LogComunicacaoCliente { lcc_CodigoLoja = 4030, lcc_Codigo = 1, lcc_Mensagem = "sms" }, new LogComunicacaoCliente { lcc_CodigoLoja = 4030, lcc_Codigo = 2, lcc_Mensagem = "mail" } };
