@@ -1,4 +1,4 @@
--- Lookup lists, promotions and messages that the shops take down (issue 9)
+-- Lookup lists, promotions and messages that the shops take down
 
 -- Reasons for aborting a ticket
 CREATE TABLE "JustificativaAbortarTicket" ("jat_Codigo" integer PRIMARY KEY);
