@@ -161,19 +161,19 @@ namespace WcfSynchro
                     List<_5NetSynchroDataCentral.Orcamento> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.Orcamento>(l_oList, null);
 
                     List<object> l_oList1 = clBusinessLayerWS.Up_genericConvertTables(p_table1);
-                    List<_5NetSynchroDataCentral.OrcamentoObservacao> l_ret1 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoObservacao>(l_oList1, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoObservacao>(l_oList1, null);
 
                     List<object> l_oList2 = clBusinessLayerWS.Up_genericConvertTables(p_table2);
-                    List<_5NetSynchroDataCentral.OrcamentoPeca> l_ret2 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoPeca>(l_oList2, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoPeca>(l_oList2, null);
 
                     List<object> l_oList3 = clBusinessLayerWS.Up_genericConvertTables(p_table3);
-                    List<_5NetSynchroDataCentral.OrcamentoPecaAdicional> l_ret3 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoPecaAdicional>(l_oList3, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoPecaAdicional>(l_oList3, null);
 
                     List<object> l_oList4 = clBusinessLayerWS.Up_genericConvertTables(p_table4);
-                    List<_5NetSynchroDataCentral.OrcamentoPecaServico> l_ret4 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoPecaServico>(l_oList4, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoPecaServico>(l_oList4, null);
 
                     List<object> l_oList5 = clBusinessLayerWS.Up_genericConvertTables(p_table5);
-                    List<_5NetSynchroDataCentral.OrcamentoProduto> l_ret5 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoProduto>(l_oList5, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.OrcamentoProduto>(l_oList5, null);
 
                     return l_ret;
                 }
@@ -217,40 +217,40 @@ namespace WcfSynchro
                     List<_5NetSynchroDataCentral.FechamentoMes> l_ret = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes>(l_oList, null);
 
                     List<object> l_oList1 = clBusinessLayerWS.Up_genericConvertTables(p_table1);
-                    List<_5NetSynchroDataCentral.FechamentoMes_ClienteAtivos> l_ret1 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_ClienteAtivos>(l_oList1, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_ClienteAtivos>(l_oList1, null);
 
                     List<object> l_oList2 = clBusinessLayerWS.Up_genericConvertTables(p_table2);
-                    List<_5NetSynchroDataCentral.FechamentoMes_ClienteNovos> l_ret2 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_ClienteNovos>(l_oList2, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_ClienteNovos>(l_oList2, null);
 
                     List<object> l_oList3 = clBusinessLayerWS.Up_genericConvertTables(p_table3);
-                    List<_5NetSynchroDataCentral.FechamentoMes_Delivery> l_ret3 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_Delivery>(l_oList3, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_Delivery>(l_oList3, null);
 
                     List<object> l_oList4 = clBusinessLayerWS.Up_genericConvertTables(p_table4);
-                    List<_5NetSynchroDataCentral.FechamentoMes_DescontoEntrega> l_ret4 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_DescontoEntrega>(l_oList4, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_DescontoEntrega>(l_oList4, null);
 
                     List<object> l_oList5 = clBusinessLayerWS.Up_genericConvertTables(p_table5);
-                    List<_5NetSynchroDataCentral.FechamentoMes_EntregaDias> l_ret5 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_EntregaDias>(l_oList5, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_EntregaDias>(l_oList5, null);
 
                     List<object> l_oList6 = clBusinessLayerWS.Up_genericConvertTables(p_table6);
-                    List<_5NetSynchroDataCentral.FechamentoMes_PromocaoPeixeUrbano> l_ret6 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_PromocaoPeixeUrbano>(l_oList6, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_PromocaoPeixeUrbano>(l_oList6, null);
 
                     List<object> l_oList7 = clBusinessLayerWS.Up_genericConvertTables(p_table7);
-                    List<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorHora> l_ret7 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorHora>(l_oList7, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorHora>(l_oList7, null);
 
                     List<object> l_oList8 = clBusinessLayerWS.Up_genericConvertTables(p_table8);
-                    List<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorDiaSemana> l_ret8 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorDiaSemana>(l_oList8, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_RecepcaoPorDiaSemana>(l_oList8, null);
 
                     List<object> l_oList9 = clBusinessLayerWS.Up_genericConvertTables(p_table9);
-                    List<_5NetSynchroDataCentral.FechamentoMes_RecepcaoTipoPagamento> l_ret9 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_RecepcaoTipoPagamento>(l_oList9, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_RecepcaoTipoPagamento>(l_oList9, null);
 
                     List<object> l_oList10 = clBusinessLayerWS.Up_genericConvertTables(p_table10);
-                    List<_5NetSynchroDataCentral.FechamentoMes_Servico> l_ret10 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_Servico>(l_oList10, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_Servico>(l_oList10, null);
 
                     List<object> l_oList11 = clBusinessLayerWS.Up_genericConvertTables(p_table11);
-                    List<_5NetSynchroDataCentral.FechamentoMes_TipoPeca> l_ret11 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_TipoPeca>(l_oList11, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_TipoPeca>(l_oList11, null);
 
                     List<object> l_oList12 = clBusinessLayerWS.Up_genericConvertTables(p_table12);
-                    List<_5NetSynchroDataCentral.FechamentoMes_TipoTicket> l_ret12 = C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_TipoTicket>(l_oList12, null);
+                    C_DataManagerCentral.Up_InsertUpdateGenericTable<_5NetSynchroDataCentral.FechamentoMes_TipoTicket>(l_oList12, null);
 
                     return l_ret;
                 }
@@ -474,8 +474,8 @@ namespace WcfSynchro
                         _5NetSynchroDataCentral.CardVerify l_cardVerifyLocal = new _5NetSynchroDataCentral.CardVerify();
                         // One query is run per incoming row, matched on barcode only. A barcode
                         // already collected earlier in this same batch is not collected again.
-                        _5NetSynchroDataCentral.CardVerify l_cardVerifyCenltrale = db.CardVerify.Where(cv => cv.cvy_CodigoBarras == oneRow.cvy_CodigoBarras).FirstOrDefault();
-                        if ((l_cardVerifyCenltrale == null || l_cardVerifyCenltrale.cvy_CodigoBarras == null)
+                        _5NetSynchroDataCentral.CardVerify l_cardVerifyCentrale = db.CardVerify.Where(cv => cv.cvy_CodigoBarras == oneRow.cvy_CodigoBarras).FirstOrDefault();
+                        if ((l_cardVerifyCentrale == null || l_cardVerifyCentrale.cvy_CodigoBarras == null)
                             && !l_L_Cardverify_toInsert.Cast<_5NetSynchroDataCentral.CardVerify>().Any(cv => cv.cvy_CodigoBarras == oneRow.cvy_CodigoBarras))
                         {
                             // Only the barcode is copied to the new central row. Any other fields

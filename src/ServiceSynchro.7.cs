@@ -88,8 +88,7 @@ namespace WcfSynchro
                     log.Info("Received '" + p_table.Count.ToString() + "' TabelaPrecoServicoPacoteItemCartao");
                     var genericUp = clBusinessLayerWS.Up_genericConvertTables(p_table);
 
-                    List<_5NetSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao> data = new List<_5NetSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao>();
-                    data = C_DataManagerCentral.Up_SubcriptionsByshop(genericUp, p_codeShop, log);
+                    List<_5NetSynchroDataCentral.TabelaPrecoServicoPacoteItemCartao> data = C_DataManagerCentral.Up_SubcriptionsByshop(genericUp, p_codeShop, log);
                     if (data != null && data.Count > 0)
                     {
                         log.Info("Insert successfully");
@@ -128,8 +127,7 @@ namespace WcfSynchro
 
                     log.Info("Received '" + p_table.Count.ToString() + "' SubscriptionsSynchro");
 
-                    List<_5NetSynchroDataCentral.SubscriptionsSynchro> data = new List<_5NetSynchroDataCentral.SubscriptionsSynchro>();
-                    data = C_DataManagerCentral.Up_NewSubcriptionsByshop(p_table, p_codeShop, log);
+                    List<_5NetSynchroDataCentral.SubscriptionsSynchro> data = C_DataManagerCentral.Up_NewSubcriptionsByshop(p_table, p_codeShop, log);
                     if (data != null && data.Count > 0)
                     {
                         log.Info("Insert successfully");
@@ -259,8 +257,7 @@ namespace WcfSynchro
 
                     log.Info("Received '" + p_table.Count.ToString() + "' TagsArticles");
                     
-                    List<_5NetSynchroDataCentral.TagsArticles> data = new List<_5NetSynchroDataCentral.TagsArticles>();
-                    data = C_DataManagerCentral.Up_NewTagsArticlesByShop(p_table, p_codeShop, log);
+                    List<_5NetSynchroDataCentral.TagsArticles> data = C_DataManagerCentral.Up_NewTagsArticlesByShop(p_table, p_codeShop, log);
                     if (data != null && data.Count > 0)
                     {
                         log.Info("Insert successfully");
@@ -301,8 +298,7 @@ namespace WcfSynchro
 
                     log.Info("Received '" + p_table.Count.ToString() + "' LoginLocal");
 
-                    List<_5NetSynchroDataCentral.LoginLocal> data = new List<_5NetSynchroDataCentral.LoginLocal>();
-                    data = C_DataManagerCentral.Up_LoginLocal(p_table, log);
+                    List<_5NetSynchroDataCentral.LoginLocal> data = C_DataManagerCentral.Up_LoginLocal(p_table, log);
                     if (data != null && data.Count > 0)
                     {
                         log.Info("Insert successfully");
@@ -343,8 +339,7 @@ namespace WcfSynchro
 
                     log.Info("Received '" + p_table.Count.ToString() + "' LogTicketTrocaFormaPagamento");
 
-                    List<_5NetSynchroDataCentral.LogTicketTrocaFormaPagamento> data = new List<_5NetSynchroDataCentral.LogTicketTrocaFormaPagamento>();
-                    data = C_DataManagerCentral.Up_LogTicketTrocaFormaPagamentoByshop(p_table);
+                    List<_5NetSynchroDataCentral.LogTicketTrocaFormaPagamento> data = C_DataManagerCentral.Up_LogTicketTrocaFormaPagamentoByshop(p_table);
                     if (data != null && data.Count > 0)
                     {
                         log.Info("Insert successfully");
