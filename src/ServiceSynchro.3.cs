@@ -31,9 +31,9 @@ namespace WcfSynchro
 
                     log.Info("Received '" + p_table.Count.ToString() + "' UpdateTicketServicesCanceled.");
 
-                    var convsertedTable = clBusinessLayerWS.Up_genericConvertTables(p_table);
+                    var convertedTable = clBusinessLayerWS.Up_genericConvertTables(p_table);
 
-                    var up_ExecuteUpdateTicket = C_DataManagerCentral.up_ExecuteUpdateServicesCanceled_Ticket(convsertedTable);
+                    var up_ExecuteUpdateTicket = C_DataManagerCentral.up_ExecuteUpdateServicesCanceled_Ticket(convertedTable);
 
                     return up_ExecuteUpdateTicket;
 
@@ -241,8 +241,8 @@ namespace WcfSynchro
                 IdentificationShop ConnInfos = OperationContext.Current.IncomingMessageProperties["IdentificationShop"] as IdentificationShop;
                 C_DataManagerCentral.setConnexionString(ConnInfos.connexionCentrale, log);
 
-                var returnTable = C_DataManagerCentral.DeleteSincronizacaoLoja(p_codeShop, Prefix, log);
-                return returnTable;
+                var deleted = C_DataManagerCentral.DeleteSincronizacaoLoja(p_codeShop, Prefix, log);
+                return deleted;
             }
             catch (Exception e)
             {
@@ -263,8 +263,8 @@ namespace WcfSynchro
                 IdentificationShop ConnInfos = OperationContext.Current.IncomingMessageProperties["IdentificationShop"] as IdentificationShop;
                 C_DataManagerCentral.setConnexionString(ConnInfos.connexionCentrale, log);
 
-                var returnTable = C_DataManagerCentral.ReleaseShopVersion(p_codeShop, log);
-                return returnTable;
+                var released = C_DataManagerCentral.ReleaseShopVersion(p_codeShop, log);
+                return released;
             }
             catch (Exception e)
             {

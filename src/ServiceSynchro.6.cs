@@ -25,8 +25,8 @@ namespace WcfSynchro
                 // IdentificationShop must have been placed in the incoming message properties
                 // before this operation runs. If it is absent, reading connexionCentrale throws,
                 // and the catch turns that into null.
-                IdentificationShop p_identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(p_identificationShop.connexionCentrale, log);
+                IdentificationShop identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return C_DataManagerCentral.getTabelaPrecoServicoByID(p_ID, log);
             } catch (Exception e) {
                 log.TraceException(e);
@@ -136,8 +136,8 @@ namespace WcfSynchro
             log.TraceMethod();
             try {
                 C_DataManagerCentral = new _5NetSynchroDataCentral.clDataManagerCentral();
-                IdentificationShop p_identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(p_identificationShop.connexionCentrale, log);
+                IdentificationShop identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 log.Info("Received '" + p_table.Count.ToString() + "' LogActionOptIn");
                 // Rows are converted to untyped objects so the generic insert/update can map them
                 // onto the central LogActionOptIn type.
@@ -165,8 +165,8 @@ namespace WcfSynchro
             // connection-string failure therefore reaches the client as a WCF fault instead of a
             // null result. All the Up_*_WCF methods follow this pattern.
             this.C_DataManagerCentral = new _5NetSynchroDataCentral.clDataManagerCentral();
-            IdentificationShop p_identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-            this.C_DataManagerCentral.setConnexionString(p_identificationShop.connexionCentrale, log);
+            IdentificationShop identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+            this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
             try {
                 // Null and empty input are handled the same way, and neither touches the database.
                 if (p_Up != null && p_Up.Count() > 0) {
@@ -201,8 +201,8 @@ namespace WcfSynchro
         {
             log.TraceMethod();
             this.C_DataManagerCentral = new _5NetSynchroDataCentral.clDataManagerCentral();
-            IdentificationShop p_identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-            this.C_DataManagerCentral.setConnexionString(p_identificationShop.connexionCentrale, log);
+            IdentificationShop identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+            this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
             try {
                 if (p_Up != null && p_Up.Count() > 0) {
                     log.Debug("Received: '" + p_Up.Count().ToString() + "' PrepaymentOperation");
@@ -271,8 +271,8 @@ namespace WcfSynchro
             List<long> ids;
             try {
                 C_DataManagerCentral = new _5NetSynchroDataCentral.clDataManagerCentral();
-                IdentificationShop p_identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(p_identificationShop.connexionCentrale, log);
+                IdentificationShop identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 List<object> objs4Upclaim = clBusinessLayerWS.Up_genericConvertTables(lclaims);
                 List<object> objs4Upclaimcategory = clBusinessLayerWS.Up_genericConvertTables(lclaimcategory);
                 // Claims are written before their category links. Each link points to a claim
@@ -328,8 +328,8 @@ namespace WcfSynchro
         {
             log.TraceMethod();
             this.C_DataManagerCentral = new _5NetSynchroDataCentral.clDataManagerCentral();
-            IdentificationShop p_identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-            this.C_DataManagerCentral.setConnexionString(p_identificationShop.connexionCentrale, log);
+            IdentificationShop identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+            this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
             try {
                 if (p_Up != null && p_Up.Count() > 0) {
                     log.Debug("Received: '" + p_Up.Count().ToString() + "' SubLot");
@@ -361,8 +361,8 @@ namespace WcfSynchro
         {
             log.TraceMethod();
             this.C_DataManagerCentral = new _5NetSynchroDataCentral.clDataManagerCentral();
-            IdentificationShop p_identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-            this.C_DataManagerCentral.setConnexionString(p_identificationShop.connexionCentrale, log);
+            IdentificationShop identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+            this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
             try {
                 if (p_Up != null && p_Up.Count() > 0) {
                     log.Debug("Received: '" + p_Up.Count().ToString() + "' SubLotItem");
@@ -394,8 +394,8 @@ namespace WcfSynchro
         {
             log.TraceMethod();
             this.C_DataManagerCentral = new _5NetSynchroDataCentral.clDataManagerCentral();
-            IdentificationShop p_identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-            this.C_DataManagerCentral.setConnexionString(p_identificationShop.connexionCentrale, log);
+            IdentificationShop identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+            this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
             try {
                 if (p_Up != null && p_Up.Count() > 0) {
                     log.Debug("Received: '" + p_Up.Count().ToString() + "' Document");
@@ -426,8 +426,8 @@ namespace WcfSynchro
         {
             log.TraceMethod();
             this.C_DataManagerCentral = new _5NetSynchroDataCentral.clDataManagerCentral();
-            IdentificationShop p_identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-            this.C_DataManagerCentral.setConnexionString(p_identificationShop.connexionCentrale, log);
+            IdentificationShop identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+            this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
             try {
                 if (p_Up != null && p_Up.Count() > 0) {
                     log.Debug("Received: '" + p_Up.Count().ToString() + "' DocumentDuplicata");
@@ -458,8 +458,8 @@ namespace WcfSynchro
         {
             log.TraceMethod();
             this.C_DataManagerCentral = new _5NetSynchroDataCentral.clDataManagerCentral();
-            IdentificationShop p_identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-            this.C_DataManagerCentral.setConnexionString(p_identificationShop.connexionCentrale, log);
+            IdentificationShop identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+            this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
             try {
                 if (p_Up != null && p_Up.Count() > 0) {
                     log.Debug("Received: '" + p_Up.Count().ToString() + "' GrandTotal");
@@ -508,8 +508,8 @@ namespace WcfSynchro
         {
             log.TraceMethod();
             this.C_DataManagerCentral = new _5NetSynchroDataCentral.clDataManagerCentral();
-            IdentificationShop p_identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-            this.C_DataManagerCentral.setConnexionString(p_identificationShop.connexionCentrale, log);
+            IdentificationShop identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+            this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
             try {
                 if (p_Up != null && p_Up.Count() > 0) {
                     log.Debug("Received: '" + p_Up.Count().ToString() + "' LogCommunicationClient");
@@ -540,8 +540,8 @@ namespace WcfSynchro
         {
             log.TraceMethod();
             this.C_DataManagerCentral = new _5NetSynchroDataCentral.clDataManagerCentral();
-            IdentificationShop p_identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-            this.C_DataManagerCentral.setConnexionString(p_identificationShop.connexionCentrale, log);
+            IdentificationShop identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+            this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
             try {
                 if (p_Up != null && p_Up.Count() > 0) {
                     log.Debug("Received: '" + p_Up.Count().ToString() + "' LogSynchroDownCliente");
@@ -572,8 +572,8 @@ namespace WcfSynchro
         {
             log.TraceMethod();
             this.C_DataManagerCentral = new _5NetSynchroDataCentral.clDataManagerCentral();
-            IdentificationShop p_identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-            this.C_DataManagerCentral.setConnexionString(p_identificationShop.connexionCentrale, log);
+            IdentificationShop identificationShop = (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+            this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
             try {
                 if (p_Up != null && p_Up.Count() > 0) {
                     log.Debug("Received: '" + p_Up.Count().ToString() + "' TicketPayment");

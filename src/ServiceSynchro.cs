@@ -29,10 +29,10 @@ namespace WcfSynchro
 
             this.C_BusinessLayerWS = new clBusinessLayerWS(this.log);
 
-            Encryption maestroDecrypttedChain = new Encryption();
+            Encryption maestroEncryption = new Encryption();
 
             // Setting connexion string on Maestro Server
-            DataManagerMaestro.ConnectionStringMaestro = maestroDecrypttedChain.Decrypt(Properties.Settings.Default.CsMaestro);
+            DataManagerMaestro.ConnectionStringMaestro = maestroEncryption.Decrypt(Properties.Settings.Default.CsMaestro);
         }
 
         /// <summary>
@@ -525,12 +525,12 @@ namespace WcfSynchro
                 this.log.Info("Received: '" + p_UpBFU.Count.ToString() + "' B2BFunctionnario");
                 try
                 {
-                    List<B2BFuncionario> updatedItemService = this.C_DataManagerCentral.up_ExecuteUpdateB2B(this.C_BusinessLayerWS.Up_ConvertB2B(p_UpBFU));
+                    List<B2BFuncionario> updatedB2BFuncionario = this.C_DataManagerCentral.up_ExecuteUpdateB2B(this.C_BusinessLayerWS.Up_ConvertB2B(p_UpBFU));
 
-                    if (updatedItemService != null && updatedItemService.Count > 0)
+                    if (updatedB2BFuncionario != null && updatedB2BFuncionario.Count > 0)
                     {
                         // RENVOIE LA LISTE DES OBJETS INSERÉS
-                        return updatedItemService;
+                        return updatedB2BFuncionario;
 
                     }
                     else
@@ -609,12 +609,12 @@ namespace WcfSynchro
                     // CONVERSION de la data table
                     List<object> converted_ClientHistoric = clBusinessLayerWS.Up_genericConvertTables(p_Table);
                         
-                    List<ClienteHistorico> updatedClienHistoric = this.C_DataManagerCentral.Up_InsertUpdateGenericTable<ClienteHistorico>(converted_ClientHistoric, null);
+                    List<ClienteHistorico> updatedClientHistoric = this.C_DataManagerCentral.Up_InsertUpdateGenericTable<ClienteHistorico>(converted_ClientHistoric, null);
 
-                    if (updatedClienHistoric != null && updatedClienHistoric.Count > 0)
+                    if (updatedClientHistoric != null && updatedClientHistoric.Count > 0)
                     {
                         // RENVOIE LA LISTE DES OBJETS INSERÉS
-                        return updatedClienHistoric;
+                        return updatedClientHistoric;
                     }
                     else
                     {
@@ -653,9 +653,9 @@ namespace WcfSynchro
 
                     List<object> converted_ClientHistoricPago = clBusinessLayerWS.Up_genericConvertTables(p_Table);
 
-                    List<ClienteHistoricoPago> updatedClienHistoricPago = this.C_DataManagerCentral.Up_InsertUpdateGenericTable<ClienteHistoricoPago>(converted_ClientHistoricPago, null);
+                    List<ClienteHistoricoPago> updatedClientHistoricPago = this.C_DataManagerCentral.Up_InsertUpdateGenericTable<ClienteHistoricoPago>(converted_ClientHistoricPago, null);
 
-                    return updatedClienHistoricPago != null && updatedClienHistoricPago.Count > 0;
+                    return updatedClientHistoricPago != null && updatedClientHistoricPago.Count > 0;
                 }
                 catch (Exception exp)
                 {

@@ -138,14 +138,14 @@ namespace _5NetSynchroDataCentral
         /// Sets the cancellation date of the stored item services that the TicketUpdated rows name;
         /// returns those services, or null on error
         /// </summary>
-        public List<TicketPecaServico> up_ExecuteUpdateServicesCanceled_Ticket(List<object> convsertedTable)
+        public List<TicketPecaServico> up_ExecuteUpdateServicesCanceled_Ticket(List<object> convertedTable)
         {
             try
             {
                 using (DataCentralDataContext db = new DataCentralDataContext(connexion))
                 {
                     List<TicketPecaServico> l_updated = new List<TicketPecaServico>();
-                    foreach (TicketUpdated l_row in convsertedTable.Cast<TicketUpdated>())
+                    foreach (TicketUpdated l_row in convertedTable.Cast<TicketUpdated>())
                     {
                         TicketPecaServico l_servico = db.TicketPecaServico.Where(s => s.tps_CodigoLoja == l_row.tps_CodigoLoja && s.tps_Serie == l_row.tps_Serie && s.tps_NumeroTicket == l_row.tps_NumeroTicket
                             && s.tps_NumeroItem == l_row.tps_NumeroItem && s.tps_CodigoServico == l_row.tps_CodigoServico).FirstOrDefault();
@@ -156,7 +156,7 @@ namespace _5NetSynchroDataCentral
                         }
                     }
                     db.SubmitChanges();
-                    log.Info(l_updated.Count + " / " + convsertedTable.Count + " TicketPecaServico cancellations stored");
+                    log.Info(l_updated.Count + " / " + convertedTable.Count + " TicketPecaServico cancellations stored");
                     return l_updated;
                 }
             }
