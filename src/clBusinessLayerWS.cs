@@ -133,7 +133,7 @@ namespace WcfSynchro
                                                                ticketCentral.tck_CodigoLoja,
                                                                ticketCentral.tck_Serie,
                                                                ticketCentral.tck_Numero,
-                                                               (int)TPItem.tkp_NumeroItem,
+                                                               TPItem.tkp_NumeroItem,
                                                                TPItem.tkp_PontosUnidadeLavagem * -1, null, null,
                                                                ticketCentral.tck_DataEmissao.Date, null, null, null, null, null, null,
                                                                "Y",
@@ -164,7 +164,7 @@ namespace WcfSynchro
                                                                ticketCentral.tck_CodigoLoja,
                                                                ticketCentral.tck_Serie,
                                                                ticketCentral.tck_Numero,
-                                                               (int)TPItem.tkp_NumeroItem,
+                                                               TPItem.tkp_NumeroItem,
                                                                TPItem.tkp_Quantidade * -1, null, null,
                                                                ticketCentral.tck_DataEmissao.Date, null, null, null, null, null, null,
                                                                "Y",
@@ -272,7 +272,7 @@ namespace WcfSynchro
                     // out of order or skipped.
                     tcpCentral[p_ticketLocal.TicketPeca.IndexOf(pecaItemSrc)].TicketPecaObservacaoDefeito.AddRange(bouclerDansPecaObservacao(pecaItemSrc));
                     tcpCentral[p_ticketLocal.TicketPeca.IndexOf(pecaItemSrc)].TicketPecaServico.AddRange(bouclerDansServico(pecaItemSrc));
-                    tcpCentral[p_ticketLocal.TicketPeca.IndexOf(pecaItemSrc)].TicketPecaAdicional.AddRange(bouclerDansPecaAditional(pecaItemSrc));
+                    tcpCentral[p_ticketLocal.TicketPeca.IndexOf(pecaItemSrc)].TicketPecaAdicional.AddRange(bouclerDansPecaAdicional(pecaItemSrc));
                     log.Info("Index of TicketPECA" + p_ticketLocal.TicketPeca.IndexOf(pecaItemSrc).ToString());
                 }
                 return tcpCentral;
@@ -408,7 +408,7 @@ namespace WcfSynchro
         /// Converts the additional rows of one item. Returns an empty set when there are none and
         /// null on an unexpected exception.
         /// </summary>
-        private EntitySet<_5NetSynchroDataCentral.TicketPecaAdicional> bouclerDansPecaAditional(_5NetSynchroData.TicketPeca PecaSrc)
+        private EntitySet<_5NetSynchroDataCentral.TicketPecaAdicional> bouclerDansPecaAdicional(_5NetSynchroData.TicketPeca PecaSrc)
         {
             EntitySet<_5NetSynchroDataCentral.TicketPecaAdicional> tcpaCentral = new EntitySet<_5NetSynchroDataCentral.TicketPecaAdicional>();
             try
@@ -456,15 +456,15 @@ namespace WcfSynchro
         /// columns reach the central row. The central ticket link then comes from being added to
         /// the ticket's set. Returns null if enumeration throws.
         /// </summary>
-        EntitySet<_5NetSynchroDataCentral.FluxoCaixa> up_ConvertFluxoCaica_InTicket(_5NetSynchroData.Ticket PecaSrc)
+        EntitySet<_5NetSynchroDataCentral.FluxoCaixa> up_ConvertFluxoCaica_InTicket(_5NetSynchroData.Ticket p_ticketLocal)
         {
             try
             {
                 EntitySet<_5NetSynchroDataCentral.FluxoCaixa> FluxoCaixa = new EntitySet<_5NetSynchroDataCentral.FluxoCaixa>();
-                foreach (_5NetSynchroData.FluxoCaixa src in PecaSrc.FluxoCaixa)
+                foreach (_5NetSynchroData.FluxoCaixa src in p_ticketLocal.FluxoCaixa)
                 {
                     _5NetSynchroDataCentral.FluxoCaixa fc = new _5NetSynchroDataCentral.FluxoCaixa();
-                    PropertyInfo[] PropertiesSrc = (PecaSrc.FluxoCaixa.ElementAt(PecaSrc.FluxoCaixa.IndexOf(src))).GetType().GetProperties();
+                    PropertyInfo[] PropertiesSrc = (p_ticketLocal.FluxoCaixa.ElementAt(p_ticketLocal.FluxoCaixa.IndexOf(src))).GetType().GetProperties();
                     foreach (PropertyInfo pi in PropertiesSrc)
                     {
                         PropertyInfo propertyDest = typeof(_5NetSynchroDataCentral.FluxoCaixa).GetProperty(pi.Name);
@@ -475,7 +475,7 @@ namespace WcfSynchro
                                 // Without this exclusion, the local Loja and Ticket references
                                 // would be assigned across the two data models.
                                 if (pi.Name != "Loja" && pi.Name != "Ticket")
-                                    propertyDest.SetValue(fc, pi.GetValue(PecaSrc.FluxoCaixa.ElementAt(PecaSrc.FluxoCaixa.IndexOf(src)), null), null);
+                                    propertyDest.SetValue(fc, pi.GetValue(p_ticketLocal.FluxoCaixa.ElementAt(p_ticketLocal.FluxoCaixa.IndexOf(src)), null), null);
                             }
                             catch (Exception)
                             {
@@ -495,15 +495,15 @@ namespace WcfSynchro
         /// <summary>
         /// Same rules as the cash-flow conversion, applied to the rows of payments due at emission.
         /// </summary>
-        EntitySet<_5NetSynchroDataCentral.FluxoCaixaAPagarEmissao> up_ConvertFluxoCaicaAPagarEmissao_InTicket(_5NetSynchroData.Ticket PecaSrc)
+        EntitySet<_5NetSynchroDataCentral.FluxoCaixaAPagarEmissao> up_ConvertFluxoCaicaAPagarEmissao_InTicket(_5NetSynchroData.Ticket p_ticketLocal)
         {
             try
             {
                 EntitySet<_5NetSynchroDataCentral.FluxoCaixaAPagarEmissao> fluxoCaixaAPagarEmissaos = new EntitySet<_5NetSynchroDataCentral.FluxoCaixaAPagarEmissao>();
-                foreach (_5NetSynchroData.FluxoCaixaAPagarEmissao src in PecaSrc.FluxoCaixaAPagarEmissao)
+                foreach (_5NetSynchroData.FluxoCaixaAPagarEmissao src in p_ticketLocal.FluxoCaixaAPagarEmissao)
                 {
                     _5NetSynchroDataCentral.FluxoCaixaAPagarEmissao fc = new _5NetSynchroDataCentral.FluxoCaixaAPagarEmissao();
-                    PropertyInfo[] PropertiesSrc = (PecaSrc.FluxoCaixaAPagarEmissao.ElementAt(PecaSrc.FluxoCaixaAPagarEmissao.IndexOf(src))).GetType().GetProperties();
+                    PropertyInfo[] PropertiesSrc = (p_ticketLocal.FluxoCaixaAPagarEmissao.ElementAt(p_ticketLocal.FluxoCaixaAPagarEmissao.IndexOf(src))).GetType().GetProperties();
                     foreach (PropertyInfo pi in PropertiesSrc)
                     {
                         PropertyInfo propertyDest = typeof(_5NetSynchroDataCentral.FluxoCaixaAPagarEmissao).GetProperty(pi.Name);
@@ -512,7 +512,7 @@ namespace WcfSynchro
                             try
                             {
                                 if (pi.Name != "Loja" && pi.Name != "Ticket")
-                                    propertyDest.SetValue(fc, pi.GetValue(PecaSrc.FluxoCaixaAPagarEmissao.ElementAt(PecaSrc.FluxoCaixaAPagarEmissao.IndexOf(src)), null), null);
+                                    propertyDest.SetValue(fc, pi.GetValue(p_ticketLocal.FluxoCaixaAPagarEmissao.ElementAt(p_ticketLocal.FluxoCaixaAPagarEmissao.IndexOf(src)), null), null);
                             }
                             catch (Exception)
                             {
@@ -533,15 +533,15 @@ namespace WcfSynchro
         /// Converts the ticket's product lines. Only Ticket is excluded because product lines carry
         /// no Loja reference to skip.
         /// </summary>
-        EntitySet<_5NetSynchroDataCentral.TicketProduto> up_ConvertTicketProduto_InTicket(_5NetSynchroData.Ticket PecaSrc)
+        EntitySet<_5NetSynchroDataCentral.TicketProduto> up_ConvertTicketProduto_InTicket(_5NetSynchroData.Ticket p_ticketLocal)
         {
             try
             {
                 EntitySet<_5NetSynchroDataCentral.TicketProduto> tp = new EntitySet<_5NetSynchroDataCentral.TicketProduto>();
-                foreach (_5NetSynchroData.TicketProduto src in PecaSrc.TicketProduto)
+                foreach (_5NetSynchroData.TicketProduto src in p_ticketLocal.TicketProduto)
                 {
                     _5NetSynchroDataCentral.TicketProduto tps = new _5NetSynchroDataCentral.TicketProduto();
-                    PropertyInfo[] PropertiesSrc = (PecaSrc.TicketProduto.ElementAt(PecaSrc.TicketProduto.IndexOf(src))).GetType().GetProperties();
+                    PropertyInfo[] PropertiesSrc = (p_ticketLocal.TicketProduto.ElementAt(p_ticketLocal.TicketProduto.IndexOf(src))).GetType().GetProperties();
                     foreach (PropertyInfo pi in PropertiesSrc)
                     {
                         PropertyInfo propertyDest = typeof(_5NetSynchroDataCentral.TicketProduto).GetProperty(pi.Name);
@@ -550,7 +550,7 @@ namespace WcfSynchro
                             try
                             {
                                 if (pi.Name != "Ticket")
-                                    propertyDest.SetValue(tps, pi.GetValue(PecaSrc.TicketProduto.ElementAt(PecaSrc.TicketProduto.IndexOf(src)), null), null);
+                                    propertyDest.SetValue(tps, pi.GetValue(p_ticketLocal.TicketProduto.ElementAt(p_ticketLocal.TicketProduto.IndexOf(src)), null), null);
                             }
                             catch (Exception)
                             {
@@ -571,15 +571,15 @@ namespace WcfSynchro
         /// Converts the ticket's observations. Only Ticket is excluded. Returns null if enumeration
         /// throws.
         /// </summary>
-        EntitySet<_5NetSynchroDataCentral.TicketObservacao> up_ConvertTicketObservacao_InTicket(_5NetSynchroData.Ticket PecaSrc)
+        EntitySet<_5NetSynchroDataCentral.TicketObservacao> up_ConvertTicketObservacao_InTicket(_5NetSynchroData.Ticket p_ticketLocal)
         {
             try
             {
                 EntitySet<_5NetSynchroDataCentral.TicketObservacao> to = new EntitySet<_5NetSynchroDataCentral.TicketObservacao>();
-                foreach (_5NetSynchroData.TicketObservacao src in PecaSrc.TicketObservacao)
+                foreach (_5NetSynchroData.TicketObservacao src in p_ticketLocal.TicketObservacao)
                 {
                     _5NetSynchroDataCentral.TicketObservacao tpo = new _5NetSynchroDataCentral.TicketObservacao();
-                    PropertyInfo[] PropertiesSrc = (PecaSrc.TicketObservacao.ElementAt(PecaSrc.TicketObservacao.IndexOf(src))).GetType().GetProperties();
+                    PropertyInfo[] PropertiesSrc = (p_ticketLocal.TicketObservacao.ElementAt(p_ticketLocal.TicketObservacao.IndexOf(src))).GetType().GetProperties();
                     foreach (PropertyInfo pi in PropertiesSrc)
                     {
                         PropertyInfo propertyDest = typeof(_5NetSynchroDataCentral.TicketObservacao).GetProperty(pi.Name);
@@ -588,7 +588,7 @@ namespace WcfSynchro
                             try
                             {
                                 if (pi.Name != "Ticket")
-                                    propertyDest.SetValue(tpo, pi.GetValue(PecaSrc.TicketObservacao.ElementAt(PecaSrc.TicketObservacao.IndexOf(src)), null), null);
+                                    propertyDest.SetValue(tpo, pi.GetValue(p_ticketLocal.TicketObservacao.ElementAt(p_ticketLocal.TicketObservacao.IndexOf(src)), null), null);
                             }
                             catch (Exception)
                             {
@@ -820,9 +820,9 @@ namespace WcfSynchro
             {
                 foreach (_5NetSynchroData.TicketPecaServico p_SourceRow in p_Src)
                 {
-                    _5NetSynchroDataCentral.TicketPecaServico ticketToStore = new _5NetSynchroDataCentral.TicketPecaServico();
-                    _5NetSynchroDataCentral.clMapper.MapOrderTicketPecaServico(p_SourceRow, ticketToStore, log);
-                    destination.Add(ticketToStore);
+                    _5NetSynchroDataCentral.TicketPecaServico ticketPecaServicoToStore = new _5NetSynchroDataCentral.TicketPecaServico();
+                    _5NetSynchroDataCentral.clMapper.MapOrderTicketPecaServico(p_SourceRow, ticketPecaServicoToStore, log);
+                    destination.Add(ticketPecaServicoToStore);
                 }
                 log.Info(destination.Count.ToString() + " TicketPecaServico succesfully converted to the central type");
 
@@ -1137,9 +1137,6 @@ namespace WcfSynchro
 
 
 
-                    // The type name must have at least two characters, because Remove takes the
-                    // last two off.
-                    string tableName = p_TableToConvert.FirstOrDefault().GetType().Name.Remove(p_TableToConvert.FirstOrDefault().GetType().Name.Count() - 2, 2);
                     // The case labels must match the local class names exactly. A renamed local
                     // type falls through to the default case and the batch is dropped with an
                     // error.
