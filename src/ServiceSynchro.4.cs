@@ -28,11 +28,11 @@ namespace WcfSynchro
                 // the parameters. The cast needs an IdentificationShop object stored under exactly
                 // this key. If the entry is absent, null or of another type, the exception is
                 // raised inside the try, so the caller gets null.
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 // The central connection string comes from the caller's identification. This must
                 // run before any data call, because the manager built just above has no connection
                 // of its own.
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getObsBrand(p_codeShop, codeLocal, log);
             }
             catch (Exception ex)
@@ -58,8 +58,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getObsSize(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -83,8 +83,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getCustomersKnowledge(p_codeShop, codeLocal, log);
             }
             catch (Exception ex)
@@ -107,8 +107,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getJGroupDefect(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -132,8 +132,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getProducts(p_codeShop, codeLocal, p_CodeCountry, log);
             }
             catch (Exception ex)
@@ -153,8 +153,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getGroupProdcuct(p_codeShop, codeLocal, log);
             }
             catch (Exception ex)
@@ -174,8 +174,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getSubGroupProduct(p_codeShop, codeLocal, log);
             }
             catch (Exception ex)
@@ -195,8 +195,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getProdcuctBrand(p_codeShop, codeLocal, log);
             }
             catch (Exception ex)
@@ -220,8 +220,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getCustomersProf(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -245,8 +245,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getCustomersIncome(p_codeShop, codeLocal, log);
             }
             catch (Exception ex)
@@ -270,8 +270,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getCustomersTitle(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -294,8 +294,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getCountry(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -319,8 +319,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 // The call takes the shop code only, unlike the sibling lookups that also pass the
                 // local code.
                 return this.C_DataManagerCentral.getUF(p_codeShop, log);
@@ -345,8 +345,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getMoney(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -369,8 +369,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 // The list is held in a local before returning. The behaviour matches a direct
                 // return, including null on any exception.
                 List<Desconto> liste = this.C_DataManagerCentral.getDiscount(p_codeShop, codeLocal, log);
@@ -397,8 +397,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getDiscountToDesactivate(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -421,8 +421,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getDateDelivery(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -445,8 +445,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPaymentMode(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -470,8 +470,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPaymentModeUpdated(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -494,8 +494,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getCategory(p_codeShop, codeLocal, log);
             }
             catch (Exception ex)
@@ -518,8 +518,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getContacts(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -543,8 +543,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getCustomersScol(p_codeShop, codeLocal, log);
             }
             catch (Exception ex)
@@ -566,8 +566,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getIndicators(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -590,8 +590,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getOpertorsFunction(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -615,8 +615,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getOpertorsExitMotivation(p_codeShop, codeLocal, log);
             }
             catch (Exception ex)
@@ -640,8 +640,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getTabelaPrecoProduto(p_codeShop, log);
             }
             catch (Exception ex)
@@ -664,8 +664,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPriceListKilo(p_codeShop,log);
             }
             catch (Exception ex)
@@ -688,8 +688,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPriceListKit(p_codeShop, log);
             }
             catch (Exception ex)
@@ -713,8 +713,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromos(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -738,8 +738,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 List<Promocao> listePromo = this.C_DataManagerCentral.getPromosForOneShop(p_codeShop, log);
                 // Count is read inside the try. If the list came back null, this line throws, the
                 // catch logs it, and null is returned either way. Example: shop 12 with 3 rows
@@ -768,8 +768,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPicturePromo(p_codeShop, log);
             }
             catch (Exception ex)
@@ -793,8 +793,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromosDescontoAcumuladoRegraFaturamento(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -818,8 +818,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromosFormaPagamento(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -843,8 +843,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromosPecaFamiliaRegra(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -868,8 +868,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromosPecaServicoBeneficio(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -893,8 +893,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromosPecaServicoRegra(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -917,8 +917,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromosRanking(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -942,8 +942,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getPromosServicoGrupoRegra(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -966,8 +966,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getAgreement(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -990,8 +990,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getGeneralQuestions(p_codeShop, codeLocal,log);
             }
             catch (Exception ex)
@@ -1014,8 +1014,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getProductReturns(p_codeShop, codeLocal, log);
             }
             catch (Exception ex)
@@ -1039,10 +1039,10 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
                 // The connection string set here comes from the message identity, not from the
                 // method argument.
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getAddArticles(log);
             }
             catch (Exception ex)
@@ -1064,8 +1064,8 @@ namespace WcfSynchro
             try
             {
                 this.C_DataManagerCentral = new clDataManagerCentral();
-                _5netAPILibrary.IdentificationShop is1 = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                this.C_DataManagerCentral.setConnexionString(is1.connexionCentrale, log);
+                _5netAPILibrary.IdentificationShop identificationShop = (_5netAPILibrary.IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
+                this.C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return this.C_DataManagerCentral.getSubcriptionsUpdated(p_codeShop, log);
             }
             catch (Exception ex)

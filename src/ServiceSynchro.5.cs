@@ -15,9 +15,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -40,9 +40,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -65,9 +65,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -90,9 +90,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -115,9 +115,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -140,9 +140,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.getNewCustomerB2B(p_CodeShop, p_country, log);
 
@@ -163,9 +163,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.UpdateB2BLocalCliente(p_CodeShop, codeClientB2B, Newcode, log);
 
@@ -186,9 +186,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.getUpdatedCustomerB2B(p_CodeShop, p_country, log);
 
@@ -209,9 +209,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.getB2BUniforme(p_CodeShop, p_CodigoBarras, log);
 
@@ -232,9 +232,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.getB2BUniformeByCodeBFU(p_CodeShop, p_CodigoBFU, log);
 
@@ -255,9 +255,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.GetB2BFuncionario(p_CodeShop, codelocal, country, log);
 
@@ -278,9 +278,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.GetTicketPressing(p_CodeShop, log);
 
@@ -301,9 +301,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 C_DataManagerCentral.UpdateUniformeBSC(p_CodeShop, p_CodigoBarras, Code, CodeEmp, value, IdBrand, IdSize, IdColor, Comment, log);
                 return C_DataManagerCentral.UpdateB2BUniforme(p_CodeShop, p_CodigoBarras, Code, CodeEmp, value, log);
@@ -325,9 +325,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.UpdateB2BFuncionario(p_CodeShop, Code, CodeCliB2B, value, DateTck, log);
 
@@ -348,9 +348,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 _5NetSynchroDataCentral.TicketPressing tck = new _5NetSynchroDataCentral.TicketPressing();
 
@@ -384,9 +384,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.DeleteSincronizacaoLojaWithCode(p_codeShop, Code, Prefix, log);
 
@@ -407,9 +407,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.DeleteSincronizacaoLojaWithCodeString(p_codeShop, Code, Prefix, log);
 
@@ -430,9 +430,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.DeleteSincronizacaoLojaWithCodeString(p_codeShop, Code, Prefix, log);
 
@@ -453,9 +453,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.DeleteSincronizacaoLojaWithListCode(p_codeShop, Code, Prefix, log);
 
@@ -476,9 +476,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.GetOrdenacaoPeca(p_CodeShop, codelocal, country, log);
 
@@ -499,9 +499,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.GetClienteByDataUltimaAlteracaoCentral(DataUltimaAlteracaoCentral, log);
 
@@ -522,9 +522,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.GetClienteByDataUltimaAlteracaoCentralByCodeShop(p_CodeShop, DataUltimaAlteracaoCentral, log);
 
@@ -544,13 +544,13 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
-                return C_DataManagerCentral.GetCEPCidade(log, int.Parse(objects.idshop));
+                return C_DataManagerCentral.GetCEPCidade(log, int.Parse(identificationShop.idshop));
 
             }
             catch (Exception e)
@@ -569,9 +569,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -594,9 +594,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -619,9 +619,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -644,9 +644,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -668,9 +668,9 @@ namespace WcfSynchro
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.GetUpdatedSubcriptonsOtherShops(p_datelastSynchro, log);
 
@@ -690,9 +690,9 @@ namespace WcfSynchro
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -715,9 +715,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -739,9 +739,9 @@ namespace WcfSynchro
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -762,9 +762,9 @@ namespace WcfSynchro
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -787,9 +787,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -812,9 +812,9 @@ namespace WcfSynchro
             {
 
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
 
 
@@ -836,9 +836,9 @@ namespace WcfSynchro
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return C_DataManagerCentral.UpdateDataUltimaAlteracaoByCartaoCliente(p_CodeShop, ccl_IDCliente, log);
             }
             catch (Exception e)
@@ -854,9 +854,9 @@ namespace WcfSynchro
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return new List<_5NetSynchroDataCentral.CartaoCliente>();
             }
             catch (Exception e)
@@ -872,9 +872,9 @@ namespace WcfSynchro
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return C_DataManagerCentral.GetUpdatedCarteByShop(p_CodeShop, p_datelastSynchro, log);
             }
             catch (Exception e)
@@ -890,9 +890,9 @@ namespace WcfSynchro
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
                 return C_DataManagerCentral.GetMemberByShop(p_CodeShop, log);
             }
             catch (Exception e)
@@ -908,9 +908,9 @@ namespace WcfSynchro
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 List<dynamic> l_convert = clBusinessLayerWS.Up_genericConvertTables(l_DCI_AR_DiarioDeIva);
 
@@ -932,9 +932,9 @@ namespace WcfSynchro
             try
             {
                 C_DataManagerCentral = new clDataManagerCentral();
-                IdentificationShop objects =
+                IdentificationShop identificationShop =
                   (IdentificationShop)System.ServiceModel.OperationContext.Current.IncomingMessageProperties["IdentificationShop"];
-                C_DataManagerCentral.setConnexionString(objects.connexionCentrale, log);
+                C_DataManagerCentral.setConnexionString(identificationShop.connexionCentrale, log);
 
                 return C_DataManagerCentral.GetIdDCI_AR_DiarioDeIva(p_CodeShop, log);
             }
