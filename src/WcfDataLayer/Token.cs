@@ -47,7 +47,7 @@ namespace WcfDataLayer
                 RequireExpirationTime = true,
                 ClockSkew = TimeSpan.Zero,
                 IssuerSigningKey = SigningKey(l_shop.Item1)
-            }, out SecurityToken l_validated);
+            }, out _);
             return new DataShop { codeShop = l_codeShop, token = p_token, connexionCentrale = l_shop.Item2 };
         }
 

@@ -283,11 +283,11 @@ namespace _5NetSynchroDataCentral
         /// <summary>
         /// Stores the B2B customers' employees sent by a shop; returns the stored rows, or null on error
         /// </summary>
-        public List<B2BFuncionario> up_ExecuteUpdateB2B(List<B2BFuncionario> p_arg0)
+        public List<B2BFuncionario> up_ExecuteUpdateB2B(List<B2BFuncionario> p_employees)
         {
             try
             {
-                return Up_InsertUpdateGenericTable<B2BFuncionario>(p_arg0.Cast<object>().ToList(), null);
+                return Up_InsertUpdateGenericTable<B2BFuncionario>(p_employees.Cast<object>().ToList(), null);
             }
             catch (Exception ex)
             {

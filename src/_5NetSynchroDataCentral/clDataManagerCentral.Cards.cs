@@ -230,9 +230,9 @@ namespace _5NetSynchroDataCentral
         /// <summary>
         /// Stores the services used from card subscriptions
         /// </summary>
-        public List<TabelaPrecoServicoPacoteItemCartaoExtrato> up_ExecuteUpdateServicoItem(List<TabelaPrecoServicoPacoteItemCartaoExtrato> p_arg0)
+        public List<TabelaPrecoServicoPacoteItemCartaoExtrato> up_ExecuteUpdateServicoItem(List<TabelaPrecoServicoPacoteItemCartaoExtrato> p_servicesUsed)
         {
-            return p_arg0 == null ? null : Up_InsertUpdateGenericTable<TabelaPrecoServicoPacoteItemCartaoExtrato>(p_arg0.Cast<object>().ToList(), null);
+            return p_servicesUsed == null ? null : Up_InsertUpdateGenericTable<TabelaPrecoServicoPacoteItemCartaoExtrato>(p_servicesUsed.Cast<object>().ToList(), null);
         }
 
         /// <summary>

@@ -139,11 +139,11 @@ namespace _5NetSynchroDataCentral
         }
 
         /// <summary>
-        /// The post codes queued for the shop p_arg1
+        /// The post codes queued for the shop p_codeShop
         /// </summary>
-        public List<CEPCidade> GetCEPCidade(NTLog p_log, int p_arg1)
+        public List<CEPCidade> GetCEPCidade(NTLog p_log, int p_codeShop)
         {
-            return Queued<CEPCidade>(p_arg1);
+            return Queued<CEPCidade>(p_codeShop);
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace _5NetSynchroDataCentral
             {
                 string l_prefix = Key<T>(db).MappedName.Split('_')[0];
                 List<SincronizacaoLoja> l_queue = db.SincronizacaoLoja.Where(s => s.sil_CodigoLoja == p_codeShop && s.sil_Prefixo == l_prefix).ToList();
-                return WithKeys(db, l_queue.Select(s => (object)s.sil_CodigoRegistro), p_filter);
+                return WithKeys(db, l_queue.Select(s => s.sil_CodigoRegistro), p_filter);
             });
         }
 

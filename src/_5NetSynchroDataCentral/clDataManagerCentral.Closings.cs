@@ -51,13 +51,13 @@ namespace _5NetSynchroDataCentral
         /// Stores a shop's tracking lots under the shop's local code (new lots inserted, known ones
         /// updated); returns the stored lots, or null on error
         /// </summary>
-        public List<Lot> up_ExecuteUpdateTracking(List<Lot> p_arg0, int p_CodigoLojaLocal)
+        public List<Lot> up_ExecuteUpdateTracking(List<Lot> p_lots, int p_CodigoLojaLocal)
         {
             try
             {
-                foreach (Lot l_lot in p_arg0)
+                foreach (Lot l_lot in p_lots)
                     l_lot.lot_CodigoLoja = p_CodigoLojaLocal;
-                List<Lot> l_stored = Up_InsertUpdateGenericTable<Lot>(p_arg0.Cast<object>().ToList(), null);
+                List<Lot> l_stored = Up_InsertUpdateGenericTable<Lot>(p_lots.Cast<object>().ToList(), null);
                 log.Info("up_ExecuteUpdateTracking: shop " + p_CodigoLojaLocal + ", " + (l_stored == null ? "failed" : l_stored.Count + " lots stored"));
                 return l_stored;
             }

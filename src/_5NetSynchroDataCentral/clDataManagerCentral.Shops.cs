@@ -120,17 +120,17 @@ namespace _5NetSynchroDataCentral
         /// <summary>
         /// Inserts the operators not stored yet and updates the others; returns the stored rows
         /// </summary>
-        public List<OperadorLoja_Local> up_ExecuteInsertUpdateOperators(List<OperadorLoja_Local> p_arg0)
+        public List<OperadorLoja_Local> up_ExecuteInsertUpdateOperators(List<OperadorLoja_Local> p_operators)
         {
-            return p_arg0 == null ? null : Up_InsertUpdateGenericTable<OperadorLoja_Local>(p_arg0.Cast<object>().ToList(), null);
+            return p_operators == null ? null : Up_InsertUpdateGenericTable<OperadorLoja_Local>(p_operators.Cast<object>().ToList(), null);
         }
 
         /// <summary>
         /// Inserts the customers not stored yet and updates the others; returns the stored rows
         /// </summary>
-        public List<Cliente> up_ExecuteInsertUpdateClient(List<Cliente> p_arg0)
+        public List<Cliente> up_ExecuteInsertUpdateClient(List<Cliente> p_customers)
         {
-            return p_arg0 == null ? null : Up_InsertUpdateGenericTable<Cliente>(p_arg0.Cast<object>().ToList(), null);
+            return p_customers == null ? null : Up_InsertUpdateGenericTable<Cliente>(p_customers.Cast<object>().ToList(), null);
         }
 
         /// <summary>

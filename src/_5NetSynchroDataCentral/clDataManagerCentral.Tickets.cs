@@ -113,17 +113,17 @@ namespace _5NetSynchroDataCentral
         /// <summary>
         /// Stores ticket items (new keys inserted, existing ones updated); returns the stored rows
         /// </summary>
-        public List<TicketPeca> up_New_ExecuteUpdate_TicketPeca(List<TicketPeca> p_arg0)
+        public List<TicketPeca> up_New_ExecuteUpdate_TicketPeca(List<TicketPeca> p_items)
         {
-            return Up_InsertUpdateGenericTable<TicketPeca>(p_arg0.Cast<object>().ToList(), null);
+            return Up_InsertUpdateGenericTable<TicketPeca>(p_items.Cast<object>().ToList(), null);
         }
 
         /// <summary>
         /// Stores item services (new keys inserted, existing ones updated); returns the stored rows
         /// </summary>
-        public List<TicketPecaServico> up_New_ExecuteUpdate_TicketPecaServico(List<TicketPecaServico> p_arg0)
+        public List<TicketPecaServico> up_New_ExecuteUpdate_TicketPecaServico(List<TicketPecaServico> p_itemServices)
         {
-            return Up_InsertUpdateGenericTable<TicketPecaServico>(p_arg0.Cast<object>().ToList(), null);
+            return Up_InsertUpdateGenericTable<TicketPecaServico>(p_itemServices.Cast<object>().ToList(), null);
         }
 
         /// <summary>
