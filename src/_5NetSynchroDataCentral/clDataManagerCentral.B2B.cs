@@ -11,18 +11,18 @@ namespace _5NetSynchroDataCentral
         /// Stores the shop's orders, each with the conveyor type and external code given, then the
         /// covers sent with them. Returns the stored orders, or null on error.
         /// </summary>
-        public List<Orders> UpdateOrders(List<object> l_ShopOrdersToInsert, string p_typeConveyor, string p_codigoExterno, List<Covers> l_ShopCovers)
+        public List<Orders> UpdateOrders(List<object> p_orders, string p_typeConveyor, string p_codigoExterno, List<Covers> p_covers)
         {
             try
             {
-                foreach (Orders l_order in l_ShopOrdersToInsert.Cast<Orders>())
+                foreach (Orders l_order in p_orders.Cast<Orders>())
                 {
                     l_order.TypeConveyor = p_typeConveyor;
                     l_order.ExternalCode = p_codigoExterno;
                 }
-                List<Orders> l_stored = Up_InsertUpdateGenericTable<Orders>(l_ShopOrdersToInsert, null);
-                if (l_stored != null && l_ShopCovers != null && l_ShopCovers.Count > 0
-                    && Up_InsertUpdateGenericTable<Covers>(l_ShopCovers.Cast<object>().ToList(), null) == null)
+                List<Orders> l_stored = Up_InsertUpdateGenericTable<Orders>(p_orders, null);
+                if (l_stored != null && p_covers != null && p_covers.Count > 0
+                    && Up_InsertUpdateGenericTable<Covers>(p_covers.Cast<object>().ToList(), null) == null)
                     return null;
                 log.Info("UpdateOrders: " + (l_stored == null ? 0 : l_stored.Count) + " orders stored");
                 return l_stored;

@@ -11,11 +11,11 @@ namespace _5NetSynchroDataCentral
         /// Stores the converted lines of a shop's VAT journal (new lines inserted, known ones updated);
         /// false on error
         /// </summary>
-        public bool InsertDCI_AR_DiarioDeIva(List<object> l_convert, NTLog p_log)
+        public bool InsertDCI_AR_DiarioDeIva(List<object> p_lines, NTLog p_log)
         {
             try
             {
-                List<DCI_AR_DiarioDeIva> l_stored = Up_InsertUpdateGenericTable<DCI_AR_DiarioDeIva>(l_convert, null);
+                List<DCI_AR_DiarioDeIva> l_stored = Up_InsertUpdateGenericTable<DCI_AR_DiarioDeIva>(p_lines, null);
                 p_log.Info("InsertDCI_AR_DiarioDeIva: " + (l_stored == null ? "failed" : l_stored.Count + " lines stored"));
                 return l_stored != null;
             }
