@@ -10,7 +10,6 @@ namespace SqlServerStandIn
     public sealed class SqlServerStandInConnection : DbConnection
     {
         public SqlServerStandInConnection() { Inner = new NpgsqlConnection(); }
-        public SqlServerStandInConnection(string p_connectionString) { Inner = new NpgsqlConnection(p_connectionString); }
 
         public NpgsqlConnection Inner { get; }
 

@@ -44,12 +44,12 @@ namespace WcfSynchro.Tests
             forged = forged.Substring(0, forged.LastIndexOf('.') + 1) + "AAAA" + forged.Substring(forged.LastIndexOf('.') + 5);
             Assert.Throws<FaultException>(() => service.Call(null, s => s.Util_GetDateTimeCentral()));
             Assert.Throws<FaultException>(() => service.Call(forged, s => s.Util_GetDateTimeCentral()));
-            Assert.Throws<FaultException>(() => service.Call(Expired(101), s => s.Util_GetDateTimeCentral()));
+            Assert.Throws<FaultException>(() => service.Call(SignedToken(101), s => s.Util_GetDateTimeCentral()));
             // the other shop's key does not sign for this one
-            Assert.Throws<FaultException>(() => service.Call(Expired(101, 60, "key-102"), s => s.Util_GetDateTimeCentral()));
+            Assert.Throws<FaultException>(() => service.Call(SignedToken(101, 60, "key-102"), s => s.Util_GetDateTimeCentral()));
         }
 
-        private static string Expired(int shop, int seconds = -60, string key = null)
+        private static string SignedToken(int shop, int seconds = -60, string key = null)
         {
             byte[] signingKey = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(key ?? ServiceFixture.Keys[shop]));
             var token = new JwtSecurityToken(claims: new[] { new Claim("shop", shop.ToString()) }, notBefore: DateTime.UtcNow.AddHours(-1), expires: DateTime.UtcNow.AddSeconds(seconds),

@@ -45,8 +45,8 @@ namespace WcfSynchro.Tests
 
         private static long Count(string table, string prefix, int numero)
         {
-            string number = table == "Ticket" ? "tck_Numero" : prefix + "_NumeroTicket";
-            return (long)ServiceFixture.Rows(ServiceFixture.Central, "SELECT count(*) FROM \"" + table + "\" WHERE \"" + prefix + "_CodigoLoja\" = @p0 AND \"" + number + "\" = @p1", Loja, numero)[0][0];
+            string numberColumn = table == "Ticket" ? "tck_Numero" : prefix + "_NumeroTicket";
+            return (long)ServiceFixture.Rows(ServiceFixture.Central, "SELECT count(*) FROM \"" + table + "\" WHERE \"" + prefix + "_CodigoLoja\" = @p0 AND \"" + numberColumn + "\" = @p1", Loja, numero)[0][0];
         }
 
         private static long[] Counts(int numero)

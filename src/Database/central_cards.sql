@@ -100,7 +100,6 @@ CREATE TABLE "SubscriptionsSynchro" (
     PRIMARY KEY ("sus_CodigoLoja", "sus_Codigo")
 );
 
--- Packages ('tpp') and subscriptions ('sus', key 'shop/code') come down through the queue SincronizacaoLoja
 CREATE FUNCTION "pWS_Synchro_NewCarte"(p_codeshop integer, p_datelastsynchro timestamp, p_variablehour integer, p_codemarque integer)
 RETURNS TABLE ("ccl_NumeroCartao" text, "ccl_IDCliente" text, "ccl_CodigoLoja" integer, "ccl_CodigoMarca" integer, "ccl_Saldo" numeric, "ccl_DataInclusao" timestamp)
 LANGUAGE sql AS $$
@@ -144,6 +143,7 @@ LANGUAGE sql AS $$
     ORDER BY i."tci_DataInclusaoCentral"
 $$;
 
+-- Packages ('tpp') and subscriptions ('sus', key 'shop/code') come down through the queue SincronizacaoLoja
 CREATE FUNCTION "pWS_SynchroDown_Pacote"(p_codeshop integer)
 RETURNS TABLE ("sil_Codigo" bigint, "tpp_Codigo" integer, "tpp_Descricao" text)
 LANGUAGE sql AS $$

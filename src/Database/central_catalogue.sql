@@ -1,4 +1,4 @@
--- Download queue and catalogue: the rows that the shops take down
+-- Catalogue: the rows that the shops take down
 
 -- Service groups of a country
 CREATE TABLE "ServicoGrupo" (
